@@ -1,0 +1,43 @@
+using UnityEngine;
+
+public class caidapiso3 : MonoBehaviour {
+    private Rigidbody piso;
+    /// <summary>
+    /// Static: a landing on any tile of this class starts the timer on all of them.
+    /// </summary>
+    public static bool pisocaer = false;
+    float tiempopiso;
+
+
+    void Start()
+    {
+        tiempopiso = 0f;
+        pisocaer = false;
+        piso = GetComponent<Rigidbody>();
+    }
+
+    void Update()
+    {
+        if (pisocaer)
+        {
+            tiempopiso += 1f * Time.deltaTime;
+            if (tiempopiso > 1f)
+            {
+                tiempopiso = 0f;
+                // Handing the body to physics makes the tile fall.
+                piso.isKinematic = false;
+                pisocaer = false;
+            }
+
+        }
+    }
+
+    private void OnCollisionEnter(Collision collision)
+    {
+        if (collision.gameObject.name == "player1")
+        {
+            pisocaer = true;
+            Debug.Log("colisionapiso");
+        }
+    }
+}

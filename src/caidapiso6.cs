@@ -1,0 +1,40 @@
+using UnityEngine;
+
+public class caidapiso6 : MonoBehaviour {
+
+	public static bool pisocaer=false;
+	Rigidbody piso;
+	float tiempopiso;
+	// Use this for initialization
+	void Start () {
+		// The static flag is reset here because it keeps its value between scene loads.
+		tiempopiso = 0;
+		pisocaer = false;
+		piso = GetComponent<Rigidbody> ();
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		if (pisocaer) {
+			// Counts seconds since the player first touched a tile; pisocaer is static, so one
+			// touch starts this countdown on every tile using this class.
+			tiempopiso += 1 * Time.deltaTime;
+			if(tiempopiso>1.5f) {
+				tiempopiso = 0;
+				// Turning kinematic off hands the tile to physics so it falls, 1.5 seconds after
+				// contact; clearing the flag stops further countdowns.
+				piso.isKinematic=false;
+				pisocaer=false;
+			}
+		}
+	}
+
+
+	void OnCollisionEnter(Collision collision) {
+		if (collision.gameObject.name == ("player1")) {
+				pisocaer = true;
+			Debug.Log ("colisionapiso");
+		}
+	}
+
+}

@@ -1,0 +1,31 @@
+using UnityEngine;
+
+/// <summary>
+/// Any FireBeamMobile clone touching this object sets moveenemy8.perdio. No health or cooldown is
+/// involved.
+/// </summary>
+public class colisionenemy7 : MonoBehaviour
+{
+    // Start is called before the first frame update
+    void Start()
+    {
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+    }
+    void OnCollisionEnter(Collision collision)
+    {
+
+
+        if (collision.gameObject.name == "FireBeamMobile(Clone)")
+
+        {
+          
+             moveenemy8.perdio = true; 
+        }
+    }
+}

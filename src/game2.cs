@@ -1,0 +1,37 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+
+
+/// <summary>
+/// Stage 2 shared state; Update keeps xw and xe in step with controlador2 and enemy2.
+/// </summary>
+public class game2 : MonoBehaviour
+{
+    static public int round = 1;
+    public static string cadena = string.Empty;
+    public static string mensaje = string.Empty;
+    Text txt;
+    public static float xw, xe;
+    public static float vidaw1, vidaw2, vidaw3;
+    public static float vidae1, vidae2, vidae3;
+    public static float poder;
+    public static int nivel;
+
+    public static int palomitawarrio, palomitaenemy;
+
+    // Use this for initialization
+    void Start()
+    {
+        txt = gameObject.GetComponent<Text>();
+
+
+
+    }//fin del star
+
+    void Update()
+    {
+        xw = controlador2.x;
+        xe = enemy2.x;
+    }
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class m4movekamera2 : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+        // Keeps the camera 4 units left of controlador4 on x; y and z stay where they are.
+        this.transform.position = new Vector3(controlador4.x - 4f, this.transform.position.y, this.transform.position.z);
+	}
+}
