@@ -464,18 +464,18 @@ public class colisionenemy4 : MonoBehaviour {
 				animac.CrossFade("deat");
 				game.cadena=" DYZ killer -> Jungle";
 				if(posi==0 &&  !golpeado){
-					moveenemy1.golpeado=true;
+					moveenemy4.golpeado=true;
 					
 					posi=1;
 					golpeado = true;
 				}
 				if(posi==1 && !golpeado){
-					moveenemy1.golpeado2 =true;
+					moveenemy4.golpeado2 =true;
 					posi=0;
 					golpeado=true;
 				}
 				pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
-				moveenemy1.cae=true;
+				moveenemy4.cae=true;
 				life=1;
 			}
 

@@ -502,7 +502,7 @@ public class controlador4 : MonoBehaviour
 					// checks use > 50 and < 50.
 					if(poder < 50)
 					{
-						game.mensaje = "Low Energy for this Attack";
+						game4.mensaje = "Low Energy for this Attack";
 					}
 				}
 				if (mButtonD.isDown == true && ataque == false && ataque2 == false && ataque3 == false && ataque4 == false && golpeado == false && caido == false)

@@ -69,7 +69,7 @@ public class controlador5 : MonoBehaviour
     private bool bsespada;
     private bool bspuño;
     private bool bpspatada;
-    public static float PlayerPositionX = 0;
+    public static float x = 0;
     public static float CoordinateY;
     public static float CoordinateZ;
     private int palomita;
@@ -240,7 +240,7 @@ public class controlador5 : MonoBehaviour
                 }
                 // Published every frame through a static and game5 so other scripts can read the
                 // player's x position.
-                PlayerPositionX = transform.position.x;
+                x = transform.position.x;
                 game5.xw = transform.position.x;
                 if (bspuño)
                 {
@@ -340,7 +340,7 @@ public class controlador5 : MonoBehaviour
                 if (bmover)
                 {
                     tiempomover = tiempomover + 1f * Time.deltaTime;
-                    if (PlayerPositionX > -11)
+                    if (x > -11)
                     {
                         transform.position = new Vector3(transform.position.x - 0.1f, transform.position.y, transform.position.z);
                     }
@@ -475,7 +475,7 @@ public class controlador5 : MonoBehaviour
 
                     // With no action running, the fighter stands idle only while 1 to 2 units
                     // short of the enemy's x. Anywhere else it runs right 0.1 units per frame.
-                    if (PlayerPositionX > game5.xe - 2 && PlayerPositionX < game5.xe - 1)
+                    if (x > game5.xe - 2 && x < game5.xe - 1)
                     {
 
                         anim.CrossFade("Idle");

@@ -15,7 +15,7 @@ public class txtcivl : MonoBehaviour
     void Update()
     {
         // The total of 4 is part of the text, not computed.
-        txt.text = "Civiles Rescatados: " + SimpleFastControlsDemo_Character.civiles + " de 4";
+        txt.text = "Civiles Rescatados: " + game.playersc + " de 4";
 
     }
 }

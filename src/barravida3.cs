@@ -1,0 +1,10 @@
+using UnityEngine;
+
+/// <summary>
+/// Bar values of stage 3, set by controlador3 and enemy3: vida and vida3 are the player's
+/// health and energy, vida2 and vida9 what the enemy has lost of each.
+/// </summary>
+public class barravida3 : MonoBehaviour {
+
+	public static float vida, vida2, vida3, vida9, vidadec, energiadec;
+}
