@@ -35,13 +35,21 @@ public class Pelea : Escena
         Assert.Equal("Attack2", Clip("luchador"));
     }
 
-    [Fact]
-    public void ElEspecialConMenosDe50DeEnergiaSeNiega()
+    [Theory]
+    [InlineData("")]
+    [InlineData("2")]
+    [InlineData("3")]
+    [InlineData("4")]
+    [InlineData("5")]
+    public void ElEspecialConMenosDe50DeEnergiaSeNiegaEnCadaEtapa(string etapa)
     {
-        Correr(Luchador + "\nset luchador.controlador.poder 40\npress ButtonA\nframes 2");
-        Assert.Equal("Low Energy for this Attack", game.mensaje);
-        Assert.Null(GameObject.Find("spuño(Clone)"));
-        Assert.False(controlador.iespecial);
+        System.Reflection.Assembly juego = typeof(game).Assembly;
+        foreach (string campo in new[] { "perdio", "pespecial", "iespecial" })
+            juego.GetType("enemy" + etapa).GetField(campo).SetValue(null, false);
+        juego.GetType("game" + etapa).GetField("mensaje").SetValue(null, "");
+        Correr(Luchador.Replace("controlador", "controlador" + etapa) + "\nset luchador.controlador" + etapa + ".poder 40\npress ButtonA\nframes 2");
+        Assert.Equal("Low Energy for this Attack", juego.GetType("game" + etapa).GetField("mensaje").GetValue(null));
+        Assert.Equal(false, juego.GetType("controlador" + etapa).GetField("iespecial").GetValue(null));
     }
 
     [Fact]

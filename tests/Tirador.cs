@@ -109,6 +109,8 @@ public class Tirador : Escena
     {
         Correr(Enemigo + "\nhit desierto \"EX_Fire(Clone)\"\nframes 1");
         Assert.Equal(0, SimpleFastControlsDemo_Character.machine);
+        Correr("hit desierto \"EX_Fire(Clone)\"\nframes 1");
+        Assert.Equal(1, SimpleFastControlsDemo_Character.machine);
         Correr("hit desierto \"EX_Fire(Clone)\"\nframes 1\nhit desierto \"EX_Fire(Clone)\"\nframes 1");
         Assert.Equal(1, SimpleFastControlsDemo_Character.machine);
         Assert.Equal(0f, moveenemy1.vida);
@@ -127,6 +129,20 @@ public class Tirador : Escena
         Assert.True(colisionenemy.impacto);
         Assert.True(SimpleFastControlsDemo_Character.activaimpacto);
         Assert.Equal("infantry_take_damage", GameObject.Find("desierto").GetComponent<Animation>().reproduciendo);
+    }
+
+    [Fact]
+    public void LaMuerteDeCadaEnemigoMarcaSusPropiasBanderas()
+    {
+        moveenemy1.cae = moveenemy1.golpeado = moveenemy4.cae = moveenemy4.golpeado = false;
+        Correr("add jungla colisionenemy4\nadd \"FlamingBoltMobile(Clone)\"\nframes 1"
+            + string.Concat(System.Linq.Enumerable.Repeat("\nhit jungla \"FlamingBoltMobile(Clone)\"\nframes 1", 6)));
+        Assert.Equal(1, SimpleFastControlsDemo_Character.machine);
+        Assert.Equal(" DYZ killer -> Jungle", game.cadena);
+        Assert.True(moveenemy4.cae);
+        Assert.True(moveenemy4.golpeado);
+        Assert.False(moveenemy1.cae);
+        Assert.False(moveenemy1.golpeado);
     }
 
     const string Patrulla = "add jugador1\nadd desierto moveenemy1 Animation NavMeshAgent CharacterController\n"
