@@ -71,11 +71,6 @@ namespace UnityEngine
             return c;
         }
 
-        public T AddComponent<T>() where T : Component
-        {
-            return (T)AddComponent(typeof(T));
-        }
-
         public static GameObject Find(string name)
         {
             return Motor.escena.Find(o => o.activeSelf && o.name == name);
