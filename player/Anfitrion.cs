@@ -151,7 +151,7 @@ public class Anfitrion
             foreach (FieldInfo f in t.GetFields(b | BindingFlags.Public | BindingFlags.DeclaredOnly))
                 lista.Add(f.Name + "=" + Texto(f.GetValue(dueño)));
             foreach (PropertyInfo p in t.GetProperties(b | BindingFlags.Public | BindingFlags.DeclaredOnly))
-                if (p.GetIndexParameters().Length == 0 && p.Name != "gameObject" && p.Name != "transform" && p.Name != "name" && p.PropertyType != typeof(Vector3[]))
+                if (p.GetIndexParameters().Length == 0 && p.Name != "gameObject" && p.Name != "transform" && p.Name != "name")
                     lista.Add(p.Name + "=" + Texto(p.GetValue(dueño)));
         }
         return string.Join(", ", lista);

@@ -2,6 +2,7 @@
 // colliders, NavMeshAgent, LineRenderer, Physics, Collision): plain, with no renderer and no
 // physics solver; only what the game's scripts and the host use.
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -12,9 +13,7 @@ namespace UnityEngine
         {
             get
             {
-                foreach (GameObject o in Motor.escena)
-                    if (o.GetComponent<Camera>() != null) return o.GetComponent<Camera>();
-                return null;
+                return Motor.escena.Select(o => o.GetComponent<Camera>()).FirstOrDefault(c => c != null);
             }
         }
 
