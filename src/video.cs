@@ -34,6 +34,17 @@ public class video : MonoBehaviour {
 		videoView.OnAdStarted += HandleRewardStarted;
 		LoadRewardBasedAD ();
 	}
+
+	// The shared instance outlives this scene, so the handlers leave with it.
+	void OnDestroy () {
+		videoView.OnAdClosed -= HandleRewardAdClosing;
+		videoView.OnAdFailedToLoad -= HandleRewardAdFailedToLoad;
+		videoView.OnAdLeavingApplication -= HandleOnAdLeavingApplication;
+		videoView.OnAdLoaded -= HandleRewardAdLoaded;
+		videoView.OnAdOpening -= HandleRewardAdOpened;
+		videoView.OnAdRewarded -= HandleOnAdRewarded;
+		videoView.OnAdStarted -= HandleRewardStarted;
+	}
 	
 	// Update is called once per frame
 	void Update () {

@@ -111,4 +111,12 @@ public class Menus : Escena
         Assert.Equal(3, SimpleFastControlsDemo_Character.creditos);
         Assert.Contains("LoadScene 13", s);
     }
+
+    [Fact]
+    public void CadaVisitaDelAnuncioPagaUnSoloCredito()
+    {
+        SimpleFastControlsDemo_Character.creditos = 0;
+        Correr(string.Concat(System.Linq.Enumerable.Repeat("add anuncio video\nframes 1\ntap \"1 Credito x AD\"\nframes 1\n", 2)));
+        Assert.Equal(2, SimpleFastControlsDemo_Character.creditos);
+    }
 }
