@@ -460,9 +460,8 @@ public class colisionenemy : MonoBehaviour {
 
 				moveenemy1.cae=true;
 				
-				
+				life = 1;
 			}
-			life = 1;
 		}
 
 	}

@@ -132,6 +132,18 @@ public class Tirador : Escena
     }
 
     [Fact]
+    public void ElRayoElectricoTambienQuitaUnQuintoYSeisMatan()
+    {
+        Correr(Enemigo + "\nadd \"ElectricBeam(Clone)\"\nhit desierto \"ElectricBeam(Clone)\"\nframes 1");
+        Assert.Equal(0.8f, Lugar("LifeG").localScale.x, 3);
+        Correr(string.Concat(System.Linq.Enumerable.Repeat("hit desierto \"ElectricBeam(Clone)\"\nframes 1\n", 4)));
+        Assert.False(moveenemy1.cae);
+        Correr("hit desierto \"ElectricBeam(Clone)\"\nframes 1");
+        Assert.True(moveenemy1.cae);
+        Assert.Equal(1, SimpleFastControlsDemo_Character.machine);
+    }
+
+    [Fact]
     public void LaMuerteDeCadaEnemigoMarcaSusPropiasBanderas()
     {
         moveenemy1.cae = moveenemy1.golpeado = moveenemy4.cae = moveenemy4.golpeado = false;
