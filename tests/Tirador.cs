@@ -204,8 +204,10 @@ public class Tirador : Escena
     [Fact]
     public void UnAlienAlcanzadoExplotaYCuentaUnaVez()
     {
-        Correr("add jugador1\nadd alien moveenemy7 colisionenemy6 NavMeshAgent CharacterController\nset alien.moveenemy7.player jugador1\n"
-            + "add \"FireBeamMobile(Clone)\"\nframes 1\nhit alien \"FireBeamMobile(Clone)\"\nframes 1\nframes 1");
+        Correr("add jugador1\nmove jugador1 20 0 0\nadd alien moveenemy7 colisionenemy6 NavMeshAgent CharacterController\n"
+            + "set alien.moveenemy7.player jugador1\nadd hechizo EffectSettings\nset alien.moveenemy7.spoder hechizo\nframes 122");
+        Assert.Equal(new Vector3(1, 0, 0), Motor.escena.FindLast(o => o.name == "hechizo(Clone)").GetComponent<EffectSettings>().MoveVector);
+        Correr("add \"FireBeamMobile(Clone)\"\nframes 1\nhit alien \"FireBeamMobile(Clone)\"\nframes 1\nframes 1");
         Assert.Equal(1, SimpleFastControlsDemo_Character.aliens);
         Assert.Null(GameObject.Find("alien"));
         Assert.NotNull(GameObject.Find("Explosion2(Clone)"));

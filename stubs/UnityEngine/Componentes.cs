@@ -95,13 +95,16 @@ namespace UnityEngine
             return true;
         }
 
-        // Each frame the object moves straight toward the destination by at most speed x deltaTime.
+        // Each frame the object moves straight toward the destination by at most speed x deltaTime,
+        // and turns to face the horizontal part of that step.
         void Update()
         {
             if (!conDestino) return;
             Vector3 falta = destino - transform.position;
             float paso = speed * Time.deltaTime;
             transform.position = falta.magnitude <= paso ? destino : transform.position + falta.normalized * paso;
+            falta.y = 0;
+            if (falta != Vector3.zero) transform.rotation = Quaternion.LookRotation(falta);
         }
     }
 
