@@ -3,9 +3,9 @@ using UnityEngine;
 public class caidapiso5 : MonoBehaviour {
     private Rigidbody piso;
     /// <summary>
-    /// Static: a landing on any tile of this class starts the timer on all of them.
+    /// A landing on this tile starts its own timer.
     /// </summary>
-    public static bool pisocaer = false;
+    public bool pisocaer = false;
     float tiempopiso;
 
 

@@ -2,12 +2,11 @@ using UnityEngine;
 
 public class caidapiso6 : MonoBehaviour {
 
-	public static bool pisocaer=false;
+	public bool pisocaer=false;
 	Rigidbody piso;
 	float tiempopiso;
 	// Use this for initialization
 	void Start () {
-		// The static flag is reset here because it keeps its value between scene loads.
 		tiempopiso = 0;
 		pisocaer = false;
 		piso = GetComponent<Rigidbody> ();
@@ -16,8 +15,7 @@ public class caidapiso6 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		if (pisocaer) {
-			// Counts seconds since the player first touched a tile; pisocaer is static, so one
-			// touch starts this countdown on every tile using this class.
+			// Counts seconds since the player touched this tile.
 			tiempopiso += 1 * Time.deltaTime;
 			if(tiempopiso>1.5f) {
 				tiempopiso = 0;

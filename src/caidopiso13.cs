@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class caidopiso13 : MonoBehaviour {
 
-	public static bool pisocaer=false;
+	public bool pisocaer=false;
 	Rigidbody piso;
 	float tiempopiso;
 	// Use this for initialization
@@ -16,8 +16,7 @@ public class caidopiso13 : MonoBehaviour {
 	void Update () {
 		if (pisocaer) {
 			tiempopiso += 1 * Time.deltaTime;
-			// pisocaer is static, so one touch starts this countdown on every tile of this class,
-			// and each drops after 1.5 seconds.
+			// A touch starts this tile's own countdown, and it drops after 1.5 seconds.
 			if(tiempopiso>1.5f) {
 				tiempopiso = 0;
 				// Turning kinematic off lets gravity take the tile; the flag is cleared so it

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class caidopiso17 : MonoBehaviour {
 
-	public static bool pisocaer=false;
+	public bool pisocaer=false;
 	Rigidbody piso;
 	float tiempopiso;
 	// Use this for initialization
@@ -16,8 +16,7 @@ public class caidopiso17 : MonoBehaviour {
 	void Update () {
 		if (pisocaer) {
 			tiempopiso += 1 * Time.deltaTime;
-			// This tile uses a shorter 1 second delay than the 1.5 seconds of most others;
-			// pisocaer is shared by all instances.
+			// This tile uses a shorter 1 second delay than the 1.5 seconds of most others.
 			if(tiempopiso>1f) {
 				tiempopiso = 0;
 				// Turning kinematic off lets gravity take the tile; the flag is cleared so it

@@ -6,6 +6,8 @@ public class carcel : MonoBehaviour {
 	bool destruido;
 	// Use this for initialization
 	void Start () {
+		// The flag is static, so a civilian freed in an earlier scene must not open this cage.
+		activado = true;
 	}
 	
 	// Update is called once per frame

@@ -358,6 +358,7 @@ public class colisionenemy2 : MonoBehaviour
                 moveenemy2.vida = 0;
                 game.cadena = " player killer -> CLOWN";
                 moveenemy2.golpeado = true;
+                golpeado = true;
                 moveenemy2.cae = true;
                 life = 1;
             }
@@ -378,6 +379,7 @@ public class colisionenemy2 : MonoBehaviour
                 game.cadena = " Desert killer -> CLOWN";
                 // This kill always sets golpeado2 and leaves posi unchanged.
                 moveenemy2.golpeado2 = true;
+                golpeado = true;
                 pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
                 moveenemy2.cae = true;
                 life = 1;
@@ -398,6 +400,7 @@ public class colisionenemy2 : MonoBehaviour
                 game.cadena = " CFB killer -> CLOWN";
                 // This kill always sets golpeado and leaves posi unchanged.
                 moveenemy2.golpeado = true;
+                golpeado = true;
                 pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
                 moveenemy2.cae = true;
                 life = 1;

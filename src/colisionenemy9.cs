@@ -212,7 +212,7 @@ public class colisionenemy9 : MonoBehaviour
                 robot.vida = 0;
                 animac["death"].speed = 3f;
                 animac.CrossFade("death");
-                game.cadena = " player killer -> Deser";
+                game.cadena = " player killer -> Desert";
 
                 if (posi == 0 && !golpeado)
                 {

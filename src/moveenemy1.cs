@@ -104,11 +104,11 @@ public class moveenemy1 : MonoBehaviour {
 			}
 			if (bllave == true) {
 				// While bllave is set the object sinks 10 units every frame. After 40 seconds vida
-				// and perdio are reset so it can act again.
+				// and perdio are reset and it is back at inicio, so it can act again.
 				transform.position = new Vector3 (transform.position.x, transform.position.y - 10, transform.position.z);
 				tiempogolpeado = tiempogolpeado + 1 * Time.deltaTime;
 				if (tiempogolpeado > 40) {
-					transform.position = new Vector3 (transform.position.x, transform.position.y - 10, transform.position.z);
+					transform.position = inicio.position;
 					vida = 1;
 					tiempogolpeado = 0;
 					bllave = false;

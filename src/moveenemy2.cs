@@ -117,10 +117,10 @@ public class moveenemy2 : MonoBehaviour{
 				// it is about 600 units down, out of play.
 				transform.position = new Vector3 (transform.position.x, transform.position.y-10, transform.position.z);
 				tiempogolpeado = tiempogolpeado + 1 * Time.deltaTime;
-				// After 40 seconds vida goes back to 1 and bllave clears. The enemy is not moved
-				// back to a start point here.
+				// After 40 seconds vida goes back to 1, bllave clears and the enemy is moved
+				// back to inicio.
 				if (tiempogolpeado > 40) {
-					transform.position = new Vector3 (transform.position.x, transform.position.y-10, transform.position.z);
+					transform.position = inicio.position;
 					vida = 1f;
 					tiempogolpeado = 0;
 					bllave = false;

@@ -115,9 +115,9 @@ public class moveenemy3 : MonoBehaviour{
 				// level.
 				transform.position = new Vector3 (transform.position.x, transform.position.y-10, transform.position.z);
 				tiempogolpeado = tiempogolpeado + 1 * Time.deltaTime;
-				// vida is back to 1 after 40 seconds, but the position stays sunk.
+				// vida is back to 1 after 40 seconds, and the enemy is back at inicio.
 				if (tiempogolpeado > 40) {
-					transform.position = new Vector3 (transform.position.x, transform.position.y-10, transform.position.z);
+					transform.position = inicio.position;
 					vida = 1f;
 					tiempogolpeado = 0;
 					bllave = false;

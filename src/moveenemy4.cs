@@ -115,7 +115,7 @@ public class moveenemy4 : MonoBehaviour{
 				// After 40 seconds the enemy can be defeated again, since vida returns to 1 and
 				// bllave clears.
 				if (tiempogolpeado > 40) {
-					transform.position = new Vector3 (transform.position.x, transform.position.y-10, transform.position.z);
+					transform.position = inicio.position;
 					vida = 1f;
 					tiempogolpeado = 0;
 					bllave = false;

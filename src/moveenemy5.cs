@@ -115,9 +115,9 @@ public class moveenemy5 : MonoBehaviour{
 				// 60 fps.
 				transform.position = new Vector3 (transform.position.x, transform.position.y-10, transform.position.z);
 				tiempogolpeado = tiempogolpeado + 1 * Time.deltaTime;
-				// Revives after 40 s with vida 1, still sunk below its position.
+				// Revives after 40 s with vida 1, back at inicio.
 				if (tiempogolpeado > 40) {
-					transform.position = new Vector3 (transform.position.x, transform.position.y-10, transform.position.z);
+					transform.position = inicio.position;
 					vida = 1f;
 					tiempogolpeado = 0;
 					bllave = false;

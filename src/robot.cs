@@ -156,7 +156,7 @@ public class robot : MonoBehaviour
                 tiempogolpeado = tiempogolpeado + 1 * Time.deltaTime;
                 if (tiempogolpeado > 20)
                 {
-                    transform.position = new Vector3(transform.position.x, transform.position.y + 10, transform.position.z);
+                    transform.position = inicio.position;
                     vida = 1;
                     tiempogolpeado = 0;
                     bllave = false;

@@ -8,10 +8,10 @@ public class swiper : MonoBehaviour {
 	private Touch initTouch = new Touch();
 	void Start(){
 		origRot = transform.eulerAngles;
-		rotX = origRot.y;
+		rotX = origRot.x;
 	}
 	
-	void FixedUpdate () {
+	void Update () {
 		
 		foreach(Touch touch in Input.touches){
 			if(touch.phase == TouchPhase.Began){
@@ -20,10 +20,10 @@ public class swiper : MonoBehaviour {
 				// Measured from where the touch began, so rotation keeps growing while the finger
 				// is held away from that point.
 				float deltaX = initTouch.position.y - touch.position.y;
-				// Inside FixedUpdate, deltaTime is the fixed step. For example, 100 px × 0.02 ×
-				// 0.5 × -1 adds 1 degree per step.
+				// Touches change each frame, so they are read in Update. For example, at 60 fps,
+				// 100 px × 1/60 s × 0.5 × -1 adds 0.83 degrees in that frame.
 				rotX -= deltaX * Time.deltaTime * speed * dir;
-				transform.eulerAngles = new Vector3(rotX, 0, 0);
+				transform.eulerAngles = new Vector3(rotX, origRot.y, origRot.z);
 			}else if(touch.phase == TouchPhase.Ended){
 				initTouch = new Touch();
 			}

@@ -173,13 +173,15 @@ public class Tirador : Escena
     }
 
     [Fact]
-    public void SinVidaElEnemigoSueltaUnaSolaLlaveYSeHunde()
+    public void SinVidaElEnemigoSueltaUnaSolaLlaveSeHundeYALos40SegundosVuelveASuInicio()
     {
-        Correr(Patrulla + "\nframes 1");
+        Correr(Patrulla + "\nadd origen\nmove origen 7 0 0\nset desierto.moveenemy1.inicio origen\nframes 1");
         moveenemy1.vida = 0;
         Correr("frames 3");
         Assert.Single(Motor.escena.FindAll(o => o.name == "llave(Clone)"));
         Assert.Equal(-30f, Lugar("desierto").position.y, 0);
+        Correr("frames 2400");
+        Assert.True(Vector3.Distance(new Vector3(7, 0, 0), Lugar("desierto").position) < 0.5f);
     }
 
     [Fact]
@@ -221,6 +223,14 @@ public class Tirador : Escena
         Assert.Equal(0f, GameObject.Find("robot").GetComponent<NavMeshAgent>().speed);
         Assert.Equal("shoot", GameObject.Find("robot").GetComponent<Animation>().reproduciendo);
         Assert.Equal(Lugar("robot").forward, GameObject.Find("bala(Clone)").GetComponent<EffectSettings>().MoveVector);
+    }
+
+    [Fact]
+    public void LaJaulaDeUnNivelNuevoEsperaASuCivil()
+    {
+        carcel.activado = false;
+        Correr("add jaula carcel\nframes 2");
+        Assert.NotNull(GameObject.Find("jaula"));
     }
 
     [Fact]
@@ -284,11 +294,12 @@ public class Tirador : Escena
     [Fact]
     public void UnPisoQueElJugadorTocaCaeTrasUnSegundo()
     {
-        Correr("add player1\nadd piso caidapiso Rigidbody\nadd lento caidopiso7 Rigidbody\nset piso.Rigidbody.isKinematic true\n"
-            + "set lento.Rigidbody.isKinematic true\nframes 1\nhit piso player1\nhit lento player1\nframes 59");
+        Correr("add player1\nadd otro caidapiso Rigidbody\nadd piso caidapiso Rigidbody\nadd lento caidopiso7 Rigidbody\nset otro.Rigidbody.isKinematic true\n"
+            + "set piso.Rigidbody.isKinematic true\nset lento.Rigidbody.isKinematic true\nframes 1\nhit piso player1\nhit lento player1\nframes 59");
         Assert.True(GameObject.Find("piso").GetComponent<Rigidbody>().isKinematic);
         Correr("frames 2");
         Assert.False(GameObject.Find("piso").GetComponent<Rigidbody>().isKinematic);
+        Assert.True(GameObject.Find("otro").GetComponent<Rigidbody>().isKinematic);
         Assert.True(GameObject.Find("lento").GetComponent<Rigidbody>().isKinematic);
         Correr("frames 30");
         Assert.False(GameObject.Find("lento").GetComponent<Rigidbody>().isKinematic);
@@ -313,11 +324,15 @@ public class Tirador : Escena
     public void LasCamarasDeApoyoMiranAlObjetivoYGiranConElDedo()
     {
         Correr("add blanco\nmove blanco 0 0 10\nadd camarita camarita\nset camarita.camarita.LookAt blanco\nset camarita.camarita.distance 4\n"
-            + "add cartel CameraFacingBillboard\nset cartel.CameraFacingBillboard.m_Camera camarita\nadd rueda swiper\nframes 1\naxis \"Mouse ScrollWheel\" 5\nframes 1");
+            + "add cartel CameraFacingBillboard\nset cartel.CameraFacingBillboard.m_Camera camarita\nadd rueda swiper");
+        Lugar("rueda").eulerAngles = new Vector3(10, 30, 0);
+        Correr("frames 1\naxis \"Mouse ScrollWheel\" 5\nframes 1");
         Assert.Equal(new Vector3(0, 0, 4), Lugar("camarita").position);
         Assert.Equal(Lugar("camarita").rotation.eulerAngles, Lugar("cartel").rotation.eulerAngles);
         Correr("touch 0 100\nframes 1\ntouch 0 0 Moved\nframes 1");
-        Assert.Equal(1f, Lugar("rueda").eulerAngles.x, 3);
+        // 100 px for one frame of 1/60 s at speed 0.5, from the starting pitch; the yaw stays.
+        Assert.Equal(10f + 100f / 60 * 0.5f, Lugar("rueda").eulerAngles.x, 3);
+        Assert.Equal(30f, Lugar("rueda").eulerAngles.y, 3);
         moveenemy.perdio = true;
         Correr("frames 1");
         Assert.Null(GameObject.Find("cartel"));
