@@ -122,11 +122,13 @@ public class video : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Closing without the reward leaves credits unchanged and stays on this screen.
+	/// Closing without the reward leaves credits unchanged and stays on this screen; the next ad
+	/// loads for another try.
 	/// </summary>
 	void HandleRewardAdClosing(object sender, EventArgs args)
 	{
 		print ("HandleRewardAdClosing event received");
+		LoadRewardBasedAD ();
 	}
 
 	public void HandleOnAdRewarded(object sender, Reward args)
