@@ -127,14 +127,15 @@ public class controlador : MonoBehaviour {
 
                 tiempopoder = tiempopoder + 1 * Time.deltaTime;
 
-                // Energy regenerates 50 every 5 seconds while below 256, with no upper clamp: at
-                // 230 it becomes 280. The bar value vida3 is moved by the same amount to stay in
+                // Energy regenerates 50 every 5 seconds while below 256, and stops at 256: at
+                // 230 it becomes 256. The bar value vida3 is moved by the same amount to stay in
                 // step.
                 if (tiempopoder > 5f && poder < 256f)
                 {
 
-                    poder = poder + 50;
-                    barravida.vida3 += 50;
+                    float recarga = Mathf.Clamp(256f - poder, 0f, 50f);
+                    poder = poder + recarga;
+                    barravida.vida3 += recarga;
 
                     tiempopoder = 0;
 
@@ -292,7 +293,7 @@ public class controlador : MonoBehaviour {
                     tiempoa2 = tiempoa2 + 1 * Time.deltaTime;
 
                     // poderlanzado limits the projectile and its 50 energy cost to one per ataque2
-                    // activation; it is cleared only when the 1 second timer ends.
+                    // activation; the 1 second timer, or a hit that cancels the attack, clears it.
                     if (tiempoa2 > 0.6f && !poderlanzado)
                     {
                         pspoder = Instantiate(spoder, new Vector3(transform.position.x + 1f, transform.position.y + 1.1f, -10f), spoder.transform.rotation);
@@ -413,19 +414,18 @@ public class controlador : MonoBehaviour {
                 {
 
                     
-                        // Requires energy above 50, so exactly 50 blocks the special without
-                        // showing the low-energy message below, which needs energy under 50. The
-                        // 150 cost is taken 1.1 seconds later in the ataque3 timer, so energy can
-                        // go negative.
-                        if (!ataque && !ataque2 && !ataque3 && !ataque4 && !golpeado && !caido && poder > 50 && !enemy.iespecial && !pespecial) {
+                        // Requires the 150 energy that the ataque3 timer takes 1.1 seconds later;
+                        // with less, the low-energy message below is shown.
+                        if (!ataque && !ataque2 && !ataque3 && !ataque4 && !golpeado && !caido && poder >= 150 && !enemy.iespecial && !pespecial) {
                         camera3.SetActive(true); camara1.SetActive(false); camara2.SetActive(false);
                         anim.CrossFade("Attack3");
                         game.mensaje = string.Empty;
                         pspatada = Instantiate(spuño, new Vector3(transform.position.x + 2, transform.position.y, -10f), sespada.transform.rotation);
+                        bpspatada = true;
                         iespecial = true;
                         ataque3 = true;
                     }
-                        if (poder < 50)
+                        if (poder < 150)
                         {
                             game.mensaje = "Low Energy for this Attack";
                         }
@@ -441,21 +441,22 @@ public class controlador : MonoBehaviour {
                         game.mensaje = string.Empty;
                         golpe = 2;
                         psespada = Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y, -10f), sespada.transform.rotation);
+                        bsespada = true;
 
                     }
                 }
                 if (mButtonF.isDown)
                 {
 
-					// Same energy rule as the special: the attack needs more than 50, but the
-					// warning appears only under 50. The 50 cost is paid when the projectile
-					// spawns.
+					// The attack needs more than 50 energy, but the warning appears only under 50.
+					// The 50 cost is paid when the projectile spawns.
 					if (!ataque && !ataque2 && !ataque3 && !ataque4 && !golpeado && !caido && poder > 50) {
                         anim["Attack2"].speed = 2f;
                         anim.CrossFade("Attack2");
                         ataque2 = true;
                         golpe = 4;
                         psespada = Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y, -10f), sespada.transform.rotation);
+                        bsespada = true;
                         game.mensaje = string.Empty;
                     }
 					if(poder < 50)
@@ -499,6 +500,7 @@ public class controlador : MonoBehaviour {
         {
             game.mensaje = string.Empty;
             ataque = false; ataque2 = false; ataque3 = false; ataque4 = false; caido = false;
+            tiempoataque = 0; tiempoa2 = 0; tiempoa4 = 0; poderlanzado = false;
             anim.CrossFade("Hit");
 
             golpeado = true;
@@ -511,6 +513,7 @@ public class controlador : MonoBehaviour {
         {
             game.mensaje = string.Empty;
             ataque = false; ataque2 = false; ataque3 = false; ataque4=false;caido = false;
+            tiempoataque = 0; tiempoa2 = 0; tiempoa4 = 0; poderlanzado = false;
             anim.CrossFade("Hit");
 
             golpeado = true;
@@ -519,12 +522,13 @@ public class controlador : MonoBehaviour {
             barravida.vida -= 5;
         }
 
-        // This check uses cubriendo, which is never set, so the shield gives no protection here.
-        // The hit costs 25 health, knocks this fighter down and starts the pushback.
-        if (collision.gameObject.name == "SlimeBallMobile(Clone)" && !caido && !cubriendo && !ataque3)
+        // The shield (cubrido) stops this hit too. It costs 25 health, knocks this fighter down
+        // and starts the pushback.
+        if (collision.gameObject.name == "SlimeBallMobile(Clone)" && !caido && !cubrido && !ataque3)
         {
             game.mensaje = string.Empty;
             ataque = false; ataque2 = false; ataque3 = false; ataque4 = false; golpeado = false;
+            tiempoataque = 0; tiempoa2 = 0; tiempoa4 = 0; poderlanzado = false;
             anim.CrossFade("Recover");
             caido = true;
             vida = vida - 25;

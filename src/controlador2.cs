@@ -173,13 +173,14 @@ public class controlador2 : MonoBehaviour {
             }  
             else
             {
-                // Energy regenerates 50 every 5 seconds while below 256. It can overshoot, for
-                // example 226 becomes 276, because the cap is only checked before adding.
+                // Energy regenerates 50 every 5 seconds while below 256, and stops at 256: for
+                // example 226 becomes 256.
                 tiempopoder += 1 * Time.deltaTime;
                 if (tiempopoder > 5 && poder < 256)
                 {
-                    poder += 50;
-                    barravida2.vida3 += 50;
+                    float recarga = Mathf.Clamp(256f - poder, 0f, 50f);
+                    poder += recarga;
+                    barravida2.vida3 += recarga;
                     tiempopoder = 0;
                 }
                 // Publishes this fighter's x position through the static x and game2.xw for other
@@ -339,8 +340,7 @@ public class controlador2 : MonoBehaviour {
                     }
                 }
                 // Special move (button A). At 1.1 s two projectiles spawn, pespecial is raised and
-                // 150 energy is spent once, guarded by ps2. Since A only needs more than 50
-                // energy, poder can go negative here. For example, 100 - 150 = -50.
+                // 150 energy is spent once, guarded by ps2. A only starts with 150 energy.
                 if (ataque3)
                 {
                     tiempoa3 += 1 * Time.deltaTime;
@@ -430,11 +430,11 @@ public class controlador2 : MonoBehaviour {
                         slah = false;
                     }
                 }
-                // The special needs more than 50 energy, and it is blocked while either fighter's
+                // The special needs 150 energy, and it is blocked while either fighter's
                 // special flag is set. It switches to camera 3 for the duration.
                 if (mButtonA.isDown)
                 {
-                    if (!ataque && !ataque2 && !ataque3 && !ataque4 && !golpeado && !caido && poder > 50&&!enemy2.iespecial&&!pespecial)
+                    if (!ataque && !ataque2 && !ataque3 && !ataque4 && !golpeado && !caido && poder >= 150&&!enemy2.iespecial&&!pespecial)
                     {
                         camera3.SetActive(true);
                         camara1.SetActive(false);
@@ -442,13 +442,13 @@ public class controlador2 : MonoBehaviour {
                         this.anim.CrossFade("Attack3");
                         game2.mensaje = string.Empty;
                         pspatada = Instantiate(spuño, new Vector3(this.transform.position.x + 2, this.transform.position.y, -10), sespada.transform.rotation);
+                        bpspatada = true;
                         iespecial = true;
                         ataque3 = true;
                         
                     }
-                    // The low-energy message shows only below 50. At exactly 50 the attack is
-                    // refused without a message, because the attack itself needs poder above 50.
-                    if(poder<50)
+                    // The low-energy message shows whenever the attack lacks its 150 energy.
+                    if(poder<150)
                     {
 
                         game2.mensaje = "Low Energy for this Attack";
@@ -465,6 +465,7 @@ public class controlador2 : MonoBehaviour {
                         game2.mensaje = string.Empty;
                         golpe = 2;
                         psespada = Instantiate(sespada, new Vector3(this.transform.position.x + 2, this.transform.position.y, -10), sespada.transform.rotation);
+                        bsespada = true;
                     }
                        
 
@@ -479,6 +480,7 @@ public class controlador2 : MonoBehaviour {
                         ataque2 = true;
                         golpe = 4;
                         psespada = Instantiate(sespada, new Vector3(this.transform.position.x + 2, this.transform.position.y, -10), sespada.transform.rotation);
+                        bsespada = true;
                         game2.mensaje = string.Empty;
                     }
                     if (poder< 50)
@@ -518,8 +520,8 @@ public class controlador2 : MonoBehaviour {
 	}
     /// <summary>
     /// Enemy wrist hits do 5 damage and cancel attacks, but are ignored while the fighter is down,
-    /// shielding (cubrido) or performing the special. A FrostWave hit does 40, knocks the fighter
-    /// down and restarts the push-back.
+    /// shielding (cubrido) or performing the special. A FrostWave hit, ignored likewise, does 40,
+    /// knocks the fighter down and restarts the push-back.
     /// </summary>
     private void OnCollisionEnter(Collision collision)
     {
@@ -530,6 +532,7 @@ public class controlador2 : MonoBehaviour {
             ataque2 = false;
             ataque3 = false;
             ataque4 = false;
+            tiempoataque = 0; tiempoa2 = 0; tiempoa4 = 0; poderlanzado = false;
             caido = false;
             this.anim.CrossFade("Hit");
             golpeado = true;
@@ -544,6 +547,7 @@ public class controlador2 : MonoBehaviour {
             ataque2 = false;
             ataque3 = false;
             ataque4 = false;
+            tiempoataque = 0; tiempoa2 = 0; tiempoa4 = 0; poderlanzado = false;
             caido = false;
             this.anim.CrossFade("Hit");
             golpeado = true;
@@ -551,13 +555,14 @@ public class controlador2 : MonoBehaviour {
             this.vida = this.vida - 5;
             barravida2.vida -= 5;
         }
-        else if (collision.gameObject.name == "FrostWave(Clone)" && !caido && !cubriendo && !ataque3)
+        else if (collision.gameObject.name == "FrostWave(Clone)" && !caido && !cubrido && !ataque3)
         {
             game2.mensaje = string.Empty;
             ataque = false;
             ataque2 = false;
             ataque3 = false;
             ataque4 = false;
+            tiempoataque = 0; tiempoa2 = 0; tiempoa4 = 0; poderlanzado = false;
             golpeado = false;
             this.anim.CrossFade("Recover");
             caido = true;

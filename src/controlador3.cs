@@ -237,13 +237,13 @@ public class controlador3 : MonoBehaviour
             else
             {
                 tiempopoder += 1f * Time.deltaTime;
-                // Energy comes back 50 points at a time every five seconds while it is below 256.
-                // Because the check is made before adding, it can pass 256: from 250 it rises to
-                // 300.
+                // Energy comes back 50 points at a time every five seconds while it is below 256,
+                // and stops at 256: from 250 it rises to 256.
                 if (tiempopoder > 5f && poder < 256f)
                 {
-                    poder += 50f;
-                    barravida3.vida3 = barravida3.vida3 + 50;
+                    float recarga = Mathf.Clamp(256f - poder, 0f, 50f);
+                    poder += recarga;
+                    barravida3.vida3 = barravida3.vida3 + recarga;
                     tiempopoder = 0f;
                 }
 
@@ -405,7 +405,7 @@ public class controlador3 : MonoBehaviour
                     tiempoa2 += 1f * Time.deltaTime;
                     // The projectile comes out 0.6 seconds into the attack and costs 50 energy;
                     // poderlanzado keeps it to one projectile per attack, until the flag is reset
-                    // at one second.
+                    // at one second or by a hit.
                     if (tiempoa2 > 0.6f)
                     {
                         if (!poderlanzado)
@@ -428,9 +428,8 @@ public class controlador3 : MonoBehaviour
                 if (ataque3)
                 {
                     tiempoa3 += 1f * Time.deltaTime;
-                    // The special fires at 1.1 seconds and costs 150 energy. The button only asks
-                    // for more than 50, so energy can go negative: 60 - 150 = -90. ps2 keeps it to
-                    // one firing.
+                    // The special fires at 1.1 seconds and costs 150 energy, which the button asks
+                    // for. ps2 keeps it to one firing.
                     if (tiempoa3 > 1.1f && !ps2)
                     {
                         pspoder2 = Instantiate(spoder2, new Vector3(transform.position.x + 2.5f, transform.position.y, -10), spoder3.transform.rotation);
@@ -526,7 +525,7 @@ public class controlador3 : MonoBehaviour
                 {
                     // The special also needs the enemy not to be in its own special, and it takes
                     // over the camera until idle switches back.
-                    if (!ataque && !ataque2 && !ataque3 && !ataque4 && !golpeado && !caido && poder > 50f && !enemy3.iespecial)
+                    if (!ataque && !ataque2 && !ataque3 && !ataque4 && !golpeado && !caido && poder >= 150f && !enemy3.iespecial)
                     {
                         camera3.SetActive(true);
                         camara1.SetActive(false);
@@ -535,14 +534,14 @@ public class controlador3 : MonoBehaviour
                         game3.mensaje = string.Empty;
 
                         pspatada = Instantiate(spuño, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
+                        bpspatada = true;
 
                         iespecial = true;
 
                         ataque3 = true;
                     }
-                    // The low-energy message is given only below 50, so at exactly 50 the attack
-                    // is refused silently.
-                    if (poder < 50f)
+                    // The low-energy message is given whenever the attack lacks its 150 energy.
+                    if (poder < 150f)
                     {
                         game3.mensaje = "Low Energy for this Attack";
                     }
@@ -557,6 +556,7 @@ public class controlador3 : MonoBehaviour
                     golpe = 2;
 
                     psespada = Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
+                    bsespada = true;
 
                 }
 
@@ -572,6 +572,7 @@ public class controlador3 : MonoBehaviour
                         ataque2 = true;
                         golpe = 4;
                         psespada = Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
+                        bsespada = true;
                         game3.mensaje = string.Empty;
                     }
                     if (poder < 50f)
@@ -614,6 +615,7 @@ public class controlador3 : MonoBehaviour
             ataque2 = false;
             ataque3 = false;
             ataque4 = false;
+            tiempoataque = 0; tiempoa2 = 0; tiempoa4 = 0; poderlanzado = false;
             caido = false;
             anim.CrossFade("Hit");
             golpeado = true;
@@ -631,6 +633,7 @@ public class controlador3 : MonoBehaviour
             ataque2 = false;
             ataque3 = false;
             ataque4 = false;
+            tiempoataque = 0; tiempoa2 = 0; tiempoa4 = 0; poderlanzado = false;
             caido = false;
             anim.CrossFade("Hit");
             golpeado = true;
@@ -640,16 +643,16 @@ public class controlador3 : MonoBehaviour
 
 
         }
-        // The shot checks cubriendo, not cubrido as the hand hits do, and cubriendo stays false
-        // after Start, so the shield does not stop this 45-point hit. It knocks the fighter down
-        // and starts the one-second leftward push.
-        if ((collision.gameObject.name == "PhotonShotMobile(Clone)") && (!caido&&!cubriendo) && !ataque3)
+        // The shield stops this 45-point shot as it does the hand hits. The shot knocks the
+        // fighter down and starts the one-second leftward push.
+        if ((collision.gameObject.name == "PhotonShotMobile(Clone)") && (!caido&&!cubrido) && !ataque3)
         {
             game3.mensaje = string.Empty;
             ataque = false;
             ataque2 = false;
             ataque3 = false;
             ataque4 = false;
+            tiempoataque = 0; tiempoa2 = 0; tiempoa4 = 0; poderlanzado = false;
             golpeado = false;
             anim.CrossFade("Recover");
             caido = true;

@@ -217,13 +217,14 @@ public class controlador4 : MonoBehaviour
 			}
 			else
 			{
-				// Energy regains 50 every 5 seconds while below 256. From 230 one tick gives 280,
-				// since the cap is tested before adding.
+				// Energy regains 50 every 5 seconds while below 256, and stops at 256: from 230
+				// one tick gives 256.
 				tiempopoder = tiempopoder + 1 * Time.deltaTime;
 				if (tiempopoder > 5 && poder < 256)
 				{
-					poder = (poder + 50);
-					barravida4.vida3 += 50;
+					float recarga = Mathf.Clamp(256f - poder, 0f, 50f);
+					poder = (poder + recarga);
+					barravida4.vida3 += recarga;
 					tiempopoder = 0;
 				}
 
@@ -485,9 +486,9 @@ public class controlador4 : MonoBehaviour
 				}
 				if (mButtonA.isDown == true)
 				{
- 					// The special needs more than 50 energy and no special active from either
+ 					// The special needs its 150 energy and no special active from either
  					// fighter.
- 					if (ataque == false && ataque2 == false && ataque3 == false && ataque4 == false && golpeado == false && caido == false && poder>50 && enemy4.iespecial==false && pespecial == false)
+ 					if (ataque == false && ataque2 == false && ataque3 == false && ataque4 == false && golpeado == false && caido == false && poder>=150 && enemy4.iespecial==false && pespecial == false)
 					{
 						camera3.SetActive(true);
 						camara1.SetActive(false);
@@ -495,12 +496,12 @@ public class controlador4 : MonoBehaviour
 						anim.CrossFade("Attack3");
 						game4.mensaje = string.Empty;
 						pspatada = Instantiate(spuño, new Vector3(transform.position.x + 2, transform.position.y , -10), sespada.transform.rotation);
+						bpspatada = true;
 						iespecial = true;
 						ataque3 = true;
 					}
-					// Exactly 50 energy shows neither the attack nor the message, because the
-					// checks use > 50 and < 50.
-					if(poder < 50)
+					// Below 150 energy the message is shown instead of the attack.
+					if(poder < 150)
 					{
 						game4.mensaje = "Low Energy for this Attack";
 					}
@@ -513,6 +514,7 @@ public class controlador4 : MonoBehaviour
 					game4.mensaje = string.Empty;
 					golpe = 2;
 					psespada = Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y , -10), sespada.transform.rotation);
+					bsespada = true;
 				}
 
 				if (mButtonF.isDown == true )
@@ -524,6 +526,7 @@ public class controlador4 : MonoBehaviour
 					ataque2 = true;
 					golpe = 4;
 					psespada = Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y , -10), sespada.transform.rotation);
+					bsespada = true;
 					game4.mensaje = string.Empty;
 					}
 					if (poder < 50)
@@ -568,6 +571,7 @@ public class controlador4 : MonoBehaviour
 			ataque2 = false;
 			ataque3 = false;
 			ataque4 = false;
+			tiempoataque = 0; tiempoa2 = 0; tiempoa4 = 0; poderlanzado = false;
 			caido = false;
 		
 			anim.CrossFade ("Hit") ;
@@ -583,6 +587,7 @@ public class controlador4 : MonoBehaviour
 			ataque2 = false;
 			ataque3 = false;
 			ataque4 = false;
+			tiempoataque = 0; tiempoa2 = 0; tiempoa4 = 0; poderlanzado = false;
 			caido = false;
 
 			anim.CrossFade("Hit");
@@ -591,15 +596,15 @@ public class controlador4 : MonoBehaviour
 			vida = vida - 5;
 			barravida4.vida -= 5;
 		}
-		// This hit causes a knockdown for 45 health and restarts the pushback. It checks cubriendo
-		// instead of cubrido.
-		if (collision.gameObject.name == "BlackTrail(Clone)" && caido == false && cubriendo == false && ataque3 == false)
+		// This hit causes a knockdown for 45 health and restarts the pushback, unless shielded.
+		if (collision.gameObject.name == "BlackTrail(Clone)" && caido == false && cubrido == false && ataque3 == false)
 		{
 			game4.mensaje = string.Empty;
 			ataque = false;
 			ataque2 = false;
 			ataque3 = false;
 			ataque4 = false;
+			tiempoataque = 0; tiempoa2 = 0; tiempoa4 = 0; poderlanzado = false;
 			golpeado = false;
 			anim.CrossFade("Recover");
 			caido = true;

@@ -229,13 +229,14 @@ public class controlador5 : MonoBehaviour
             else
             {
 
-                // Energy regains 50 every 5 seconds while below 256. The check happens before the
-                // add, so it can pass the cap: 220 + 50 = 270.
+                // Energy regains 50 every 5 seconds while below 256, and stops at the cap: 220
+                // becomes 256.
                 tiempopoder = tiempopoder + 1f * Time.deltaTime;
                 if (tiempopoder > 5 && poder < 256)
                 {
-                    poder = poder + 50;
-                    barravida5.vida3 += 50;
+                    float recarga = Mathf.Clamp(256f - poder, 0f, 50f);
+                    poder = poder + recarga;
+                    barravida5.vida3 += recarga;
                     tiempopoder = 0;
                 }
                 // Published every frame through a static and game5 so other scripts can read the
@@ -418,8 +419,7 @@ public class controlador5 : MonoBehaviour
                 {
                     tiempoa3 = tiempoa3 + 1f * Time.deltaTime;
                     // Both special effects spawn once, at 1.1 seconds, and pespecial is raised for
-                    // the opponent. The cost is 150 but the start check only needs poder > 50, so
-                    // 60 energy ends at -90.
+                    // the opponent. The cost is 150, which the start check asks for.
                     if (tiempoa3 > 1.1f && !ps2)
                     {
                         pspoder2 = (GameObject)Instantiate(spoder2,
@@ -532,9 +532,9 @@ public class controlador5 : MonoBehaviour
                 //special IS2 Ulti
                 if (mButtonA.isDown)
                 {
-                    // The special cannot start while either side's special is running. For poder
-                    // at exactly 50, the attack is refused and no message is shown.
-                    if (!ataque && !ataque2 && !ataque3 && !ataque4 && !golpeado && !caido && poder > 50 && !enemy5.iespecial && !pespecial)
+                    // The special cannot start while either side's special is running, nor with
+                    // less than its 150 energy, when the message is shown instead.
+                    if (!ataque && !ataque2 && !ataque3 && !ataque4 && !golpeado && !caido && poder >= 150 && !enemy5.iespecial && !pespecial)
                     {
 
                         camera3.SetActive(true);
@@ -544,14 +544,15 @@ public class controlador5 : MonoBehaviour
 
                         anim.CrossFade("Attack3");
                         game5.mensaje = string.Empty;
-                        // The effect is kept in pspatada, so it is only destroyed if a later
-                        // energy blast sets bpspatada.
+                        // The effect is kept in pspatada, and bpspatada has it destroyed after a
+                        // second.
                         pspatada = (GameObject)Instantiate(spuño, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
+                        bpspatada = true;
                         iespecial = true;
                         ataque3 = true;
 
                     }
-                    if (poder < 50)
+                    if (poder < 150)
                     {
                         game5.mensaje = "Low Energy for this Attack";
                     }
@@ -568,6 +569,7 @@ public class controlador5 : MonoBehaviour
                     game5.mensaje = string.Empty;
                     golpe = 2;
                     psespada = (GameObject)Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
+                    bsespada = true;
 
                 }
 
@@ -585,6 +587,7 @@ public class controlador5 : MonoBehaviour
                         ataque2 = true;
                         golpe = 4;
                         psespada = (GameObject)Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
+                        bsespada = true;
 
                         game5.mensaje = string.Empty;
 
@@ -642,6 +645,7 @@ public class controlador5 : MonoBehaviour
             ataque2 = false;
             ataque3 = false;
             ataque4 = false;
+            tiempoataque = 0; tiempoa2 = 0; tiempoa4 = 0; poderlanzado = false;
             caido = false;
             anim.CrossFade("Hit");
 
@@ -661,6 +665,7 @@ public class controlador5 : MonoBehaviour
             ataque2 = false;
             ataque3 = false;
             ataque4 = false;
+            tiempoataque = 0; tiempoa2 = 0; tiempoa4 = 0; poderlanzado = false;
             caido = false;
             anim.CrossFade("Hit");
 
@@ -672,9 +677,8 @@ public class controlador5 : MonoBehaviour
             barravida5.vida -= 5;
 
         }
-        // The beam costs 60 health, knocks the fighter down and pushes it back. It checks
-        // cubriendo instead of cubrido.
-        if (collision.gameObject.name == "ElectricBeam(Clone)" && !caido && !cubriendo && !ataque3)
+        // The beam costs 60 health, knocks the fighter down and pushes it back, unless shielded.
+        if (collision.gameObject.name == "ElectricBeam(Clone)" && !caido && !cubrido && !ataque3)
         {
 
 
@@ -683,6 +687,7 @@ public class controlador5 : MonoBehaviour
             ataque2 = false;
             ataque3 = false;
             ataque4 = false;
+            tiempoataque = 0; tiempoa2 = 0; tiempoa4 = 0; poderlanzado = false;
             golpeado = false;
             anim.CrossFade("Recover");
 

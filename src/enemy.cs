@@ -140,11 +140,13 @@ public class enemy : MonoBehaviour {
 					}
 				}
                 tiempopoder += 1.0F * Time.deltaTime;
-                // Every 5 s while power is under 256, power gains 50 and barravida.vida9 drops 50,
-                // so vida9 always moves opposite to power by the same amount.
+                // Every 5 s while power is under 256, power gains up to 50, never past 256, and
+                // barravida.vida9 drops as much, so vida9 always moves opposite to power by the
+                // same amount.
                 if (tiempopoder > 5 && poder < 256) { 
-                    poder = poder + 50;
-                    barravida.vida9 = barravida.vida9 - 50;
+                    float recarga = Mathf.Clamp(256f - poder, 0f, 50f);
+                    poder = poder + recarga;
+                    barravida.vida9 = barravida.vida9 - recarga;
                     tiempopoder = 0f;
                 }
 				
@@ -183,6 +185,7 @@ public class enemy : MonoBehaviour {
 						ataque2=false;
 						ataque3=false;
 						ataque4=false;
+						iespecial = false; actip2 = false; tiempoaccion = 0; tiempoa2 = 0; tiempoa3 = 0; tiempoa4 = 0;
 						parado = false;
 						corriendo = false;
 						caido = false;
@@ -279,6 +282,7 @@ public class enemy : MonoBehaviour {
 					if(accion>0.3F && accion<0.5F && !caido && !controlador.iespecial && poder > 150 && !pespecial){
 						anim.CrossFade("Attack20");
 						psespada=Instantiate(sespada,new Vector3(this.transform.position.x+2,this.transform.position.y,-10.33f),sespada.transform.rotation);
+						bsespada=true;
 						ataque4=true;
 						iespecial = true;
 						slah = false;
@@ -460,6 +464,7 @@ public class enemy : MonoBehaviour {
 			if(!caido && !iespecial){
 				camara1.SetActive(true);
 				camara2.SetActive(false);
+				camara3.SetActive(false);
 				ataque = false;
 				ataque2=false;
 				ataque3=false;

@@ -208,14 +208,15 @@ public class enemy2 : MonoBehaviour
                     }
                 }
                 // The timer is only reset on a refill, so it keeps running while power is full.
-                // After power is spent, 50 comes back on the next frame once 5 seconds have
-                // already passed. Example: 206 becomes 256.
+                // After power is spent, up to 50 comes back, never past 256, on the next frame
+                // once 5 seconds have already passed. Example: 206 and 251 both become 256.
                 tiempopoder += 1f * Time.deltaTime;//adds 50 of magic every 5 seconds so he can use the special atack
                 if (tiempopoder > 5f && poder < 256f)
                 {
-                    poder = poder + 50f;
+                    float recarga = Mathf.Clamp(256f - poder, 0f, 50f);
+                    poder = poder + recarga;
                     // vida9 counts spent power, so it falls by exactly what poder gains.
-                    barravida2.vida9 = barravida2.vida9 - 50;
+                    barravida2.vida9 = barravida2.vida9 - recarga;
                     tiempopoder = 0f;
 
                 }
@@ -259,6 +260,7 @@ public class enemy2 : MonoBehaviour
                         ataque2 = false;
                         ataque3 = false;
                         ataque4 = false;
+                        iespecial = false; actip2 = false; tiempoaccion = 0; tiempoa2 = 0; tiempoa3 = 0; tiempoa4 = 0;
                         parado = false;
                         corriendo = false;
                         // Everything that stops the attack selection below is cleared here, so
@@ -381,6 +383,7 @@ public class enemy2 : MonoBehaviour
                     {
                         anim.CrossFade("IceElem_Summon");
                         psespada = (GameObject)Object.Instantiate(sespada, new Vector3(base.transform.position.x + 2f, base.transform.position.y, -10.33f), sespada.transform.rotation);
+                        bsespada = true;
                         ataque4 = true;
                         iespecial = true;
                         slah = false;
@@ -432,8 +435,8 @@ public class enemy2 : MonoBehaviour
                 {
                     tiempoa4 += 1f * Time.deltaTime;
                     // actip2 limits the launch to one per summon. The projectile appears after 1
-                    // second, and iespecial stays set until 2 seconds so the player's special and
-                    // some hits are refused during the summon.
+                    // second, and iespecial stays set until 2 seconds, or a kick that cancels the
+                    // summon, so the player's special and some hits are refused during the summon.
                     if (tiempoa4 > 1f && !actip2 && !golpeado && !caido)
                     {
                         pspoder2 = (GameObject)Object.Instantiate(spoder2, new Vector3(base.transform.position.x - 1.8f, base.transform.position.y, -10f), spoder.transform.rotation);
@@ -590,12 +593,13 @@ public class enemy2 : MonoBehaviour
         {
             golpeextra = true;
         }
-        // Switches to the side camera without changing camara3. The movement branch later restores
+        // Switches to the side camera and turns camara3 off. The movement branch later restores
         // the front view when the enemy stands near the player.
         if (collision.gameObject.name == "FireBeamMobile(Clone)" && !caido && !iespecial)//player's fire beam: switches the camera, pushes the enemy back and knocks it down
         {
             camara1.SetActive(true);
             camara2.SetActive(false);
+            camara3.SetActive(false);
             ataque = false;
             ataque2 = false;
             ataque3 = false;

@@ -183,10 +183,10 @@ public class enemy3 : MonoBehaviour
                         tiemposonidos = 0;
                     }
                 }
-                // Refill: 5 seconds at poder 200 gives 250, and another 5 gives 300. The check
-                // only stops refills that start at 256 or above, so the value can end above 256.
+                // Refill: 5 seconds at poder 200 gives 250, and another 5 gives 256, the most it
+                // holds.
                 tiempopoder = tiempopoder + 1 * Time.deltaTime;
-                if (tiempopoder > 5 && poder < 256) { poder = poder + 50; barravida3.vida9 -= 50; tiempopoder = 0; }
+                if (tiempopoder > 5 && poder < 256) { float recarga = Mathf.Clamp(256f - poder, 0f, 50f); poder = poder + recarga; barravida3.vida9 -= recarga; tiempopoder = 0; }
                 // The player's special lands: 50 damage, switch to camera 3 and treat as knocked
                 // down, which blocks new actions until the caido timer runs out.
                 if (controlador3.pespecial == true)
@@ -221,6 +221,7 @@ public class enemy3 : MonoBehaviour
                     // below.
                     if (caido==false) { 
                     ataque = false; ataque2 = false; ataque3 = false; ataque4 = false; parado = false; corriendo = false; caido = false;
+                    iespecial = false; actip2 = false; tiempoaccion = 0; tiempoa2 = 0; tiempoa3 = 0; tiempoa4 = 0;
                     anim.CrossFade("Beaten");
                     golpeado = true; vida = vida - 10; barravida3.vida2 += 10;
                         pSangrepokita = Instantiate(Sangrepokita, new Vector3(this.transform.position.x, this.transform.position.y + 2.0f, -10), Sangrepokita.transform.rotation);
@@ -338,6 +339,7 @@ public class enemy3 : MonoBehaviour
                     {
                         anim.CrossFade("Attack2");
                         psespada = Instantiate(sespada, new Vector3(this.transform.position.x + 2, this.transform.position.y, -10.33f), sespada.transform.rotation);
+                        bsespada = true;
                         ataque4 = true; iespecial = true; slah = false;
                     }
 
@@ -543,6 +545,7 @@ public class enemy3 : MonoBehaviour
         {
             camara1.SetActive(true);
             camara2.SetActive(false);
+            camara3.SetActive(false);
             ataque = false;
             ataque2 = false;
             ataque3 = false;

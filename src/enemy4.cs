@@ -178,16 +178,16 @@ public class enemy4 : MonoBehaviour
                         tiemposonidos = 0;
                     }
                 }
-                // Power regenerates 50 points every five seconds while below 256; because the
-                // check is poder<256 rather than a clamp, a meter at 250 becomes 300 and can go
-                // past the starting maximum.
+                // Power regenerates 50 points every five seconds while below 256, and stops at
+                // 256: a meter at 250 becomes 256.
                 tiempopoder = tiempopoder + Time.deltaTime * 1f;
                 if (tiempopoder > 5f && poder<256)
                 {
-                    poder = poder + 50f;
+                    float recarga = Mathf.Clamp(256f - poder, 0f, 50f);
+                    poder = poder + recarga;
                     // barravida4.vida9 tracks spent power, so it moves opposite to poder: it falls
                     // here as the meter refills and rises wherever poder is spent.
-                    barravida4.vida9 -= 50;
+                    barravida4.vida9 -= recarga;
                     tiempopoder = 0;
                 }
                 // controlador4.pespecial is the player's special landing on this opponent; it
@@ -234,6 +234,7 @@ public class enemy4 : MonoBehaviour
                         ataque2 = false;
                         ataque3 = false;
                         ataque4 = false;
+                        iespecial = false; actip2 = false; tiempoaccion = 0; tiempoa2 = 0; tiempoa3 = 0; tiempoa4 = 0;
                         parado = false;
                         corriendo = false;
                         caido = false;
@@ -366,6 +367,7 @@ public class enemy4 : MonoBehaviour
                                     {
                                         anim.CrossFade("Attack2");
                                         psespada = Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y, -10.33f), sespada.transform.rotation);
+                                        bsespada = true;
                                         ataque4 = true;
                                         // iespecial marks this opponent's special as active; while
                                         // it is set, espada02 and fire beam hits are ignored, and
@@ -600,6 +602,7 @@ public class enemy4 : MonoBehaviour
                 {
                     camara1.SetActive(true);
                     camara2.SetActive(false);
+                    camara3.SetActive(false);
                     ataque = false;
                     ataque2 = false;
                     ataque3 = false;

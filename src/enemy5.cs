@@ -204,12 +204,13 @@ public class enemy5 : MonoBehaviour
                 }
                 //Tiempo para aumentar el poder
                 tiempopoder += 1 * Time.deltaTime;
-                // Regenerates 50 power every 5 seconds below 256, so power can go up to 305 (e.g.
-                // 255 + 50); vida9 is kept in step.
+                // Regenerates 50 power every 5 seconds below 256, never past 256 (255 becomes
+                // 256); vida9 is kept in step.
                 if (tiempopoder > 5 && poder < 256)
                 {
-                    poder += 50;
-                    barravida5.vida9 -= 50;
+                    float recarga = Mathf.Clamp(256f - poder, 0f, 50f);
+                    poder += recarga;
+                    barravida5.vida9 -= recarga;
                     tiempopoder = 0;
                 }
 
@@ -260,6 +261,7 @@ public class enemy5 : MonoBehaviour
                         ataque2 = false;
                         ataque3 = false;
                         ataque4 = false;
+                        iespecial = false; actip2 = false; tiempoaccion = 0; tiempoa2 = 0; tiempoa3 = 0; tiempoa4 = 0;
                         parado = false;
                         corriendo = false;
                         caido = false;
@@ -401,6 +403,7 @@ public class enemy5 : MonoBehaviour
                     {
                         anim.CrossFade("attack3");
                         psespada = Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y, -10.33f), sespada.transform.rotation);//sonido del poder
+                        bsespada = true;
                         ataque4 = true;
                         iespecial = true;
 
@@ -634,6 +637,7 @@ public class enemy5 : MonoBehaviour
         {
             camara1.SetActive(true);
             camara2.SetActive(false);
+            camara3.SetActive(false);
             ataque = false;
             ataque2 = false;
             ataque3 = false;

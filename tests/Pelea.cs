@@ -33,6 +33,10 @@ public class Pelea : Escena
         Assert.NotNull(GameObject.Find("spoder(Clone)"));
         Assert.Equal(206f, barravida.vida3);
         Assert.Equal("Attack2", Clip("luchador"));
+        // A hit cuts the shot short; the next one still fires.
+        Correr("add Box03\nhit luchador Box03\nframes 30\npress ButtonF\nframes 1\nrelease ButtonF\nframes 40");
+        Assert.Equal(2, Motor.escena.FindAll(o => o.name == "spoder(Clone)").Count);
+        Assert.Equal(156f, barravida.vida3);
     }
 
     [Theory]
@@ -41,22 +45,26 @@ public class Pelea : Escena
     [InlineData("3")]
     [InlineData("4")]
     [InlineData("5")]
-    public void ElEspecialConMenosDe50DeEnergiaSeNiegaEnCadaEtapa(string etapa)
+    public void ElEspecialConMenosDe150DeEnergiaSeNiegaEnCadaEtapa(string etapa)
     {
         System.Reflection.Assembly juego = typeof(game).Assembly;
         foreach (string campo in new[] { "perdio", "pespecial", "iespecial" })
             juego.GetType("enemy" + etapa).GetField(campo).SetValue(null, false);
         juego.GetType("game" + etapa).GetField("mensaje").SetValue(null, "");
-        Correr(Luchador.Replace("controlador", "controlador" + etapa) + "\nset luchador.controlador" + etapa + ".poder 40\npress ButtonA\nframes 2");
+        Correr(Luchador.Replace("controlador", "controlador" + etapa) + "\nset luchador.controlador" + etapa + ".poder 100\npress ButtonA\nframes 2");
         Assert.Equal("Low Energy for this Attack", juego.GetType("game" + etapa).GetField("mensaje").GetValue(null));
         Assert.Equal(false, juego.GetType("controlador" + etapa).GetField("iespecial").GetValue(null));
     }
 
     [Fact]
-    public void LaEnergiaVuelve50CadaCincoSegundos()
+    public void LaEnergiaVuelve50CadaCincoSegundosHasta256()
     {
-        Correr(Luchador + "\nset luchador.controlador.poder 100\nframes 300");
-        Assert.Equal(306f, barravida.vida3);
+        Correr(Luchador + "\npress ButtonC\nframes 1\nrelease ButtonC\nframes 30\npress ButtonF\nframes 1\nrelease ButtonF\nframes 60");
+        Assert.Equal(186f, barravida.vida3);
+        Correr("frames 220");
+        Assert.Equal(236f, barravida.vida3);
+        Correr("frames 300");
+        Assert.Equal(256f, barravida.vida3);
     }
 
     [Theory]
@@ -78,7 +86,7 @@ public class Pelea : Escena
         Correr(Luchador + "\nadd Box03\nhit luchador Box03\nframes 1");
         Assert.Equal(295f, barravida.vida);
         Assert.Equal("Hit", Clip("luchador"));
-        Correr("frames 30\npress ButtonC\nframes 1\nrelease ButtonC\nhit luchador Box03\nframes 1");
+        Correr("frames 30\nadd \"SlimeBallMobile(Clone)\"\npress ButtonC\nframes 1\nrelease ButtonC\nhit luchador Box03\nhit luchador \"SlimeBallMobile(Clone)\"\nframes 1");
         Assert.Equal(295f, barravida.vida);
         Assert.Equal(236f, barravida.vida3);
         Assert.Equal("Escudo Activado", game.mensaje);
@@ -113,6 +121,9 @@ public class Pelea : Escena
         Correr("frames 61");
         Assert.True(enemy.pespecial);
         Assert.Equal(150f, barravida.vida9);
+        // A kick ends the special, so the player's special and sword hits count again.
+        Correr("add mob enemyMob\nadd Bip02_R_Toe0Nub\nhit mob Bip02_R_Toe0Nub\nframes 1");
+        Assert.False(enemy.iespecial);
     }
 
     [Theory]
@@ -126,6 +137,9 @@ public class Pelea : Escena
         Assert.Equal(energiaGastada, barravida.vida9);
         if (clip != null) Assert.Equal(clip, Clip("rival"));
         else Assert.NotNull(GameObject.Find("ecubriendo(Clone)"));
+        // Power refills to its 256 at most, and the spent-power bar back to 0.
+        Correr("frames 310");
+        Assert.Equal(0f, barravida.vida9);
     }
 
     [Fact]
