@@ -70,8 +70,8 @@ public class controlador5 : MonoBehaviour
     private bool bspuño;
     private bool bpspatada;
     public static float x = 0;
-    public static float CoordinateY;
-    public static float CoordinateZ;
+    public static float y;
+    public static float z;
     private int palomita;
     private float vida = 300f;
     private float poder = 256;
@@ -282,7 +282,7 @@ public class controlador5 : MonoBehaviour
                     tiempogolpe2 = tiempogolpe2 + 1f * Time.deltaTime;
                     if (tiempogolpe2 > 0.2f && !sl2)
                     {
-                        psla2 = (GameObject)Instantiate(SecondSlashEffect, new Vector3(transform.position.x, transform.position.y + 2, -10), SlashEffect.transform.rotation);
+                        psla2 = Instantiate(SecondSlashEffect, new Vector3(transform.position.x, transform.position.y + 2, -10), SlashEffect.transform.rotation);
                         sl = true;
                     }
                     if (tiempogolpe2 > 1)
@@ -300,7 +300,7 @@ public class controlador5 : MonoBehaviour
                     // at 1 second.
                     if (tiempogolpe > 0.2f && !sl)
                     {
-                        psla = (GameObject)Instantiate(SlashEffect, new Vector3(transform.position.x + 0.5f, transform.position.y + 1, -10.5f), SlashEffect.transform.rotation);
+                        psla = Instantiate(SlashEffect, new Vector3(transform.position.x + 0.5f, transform.position.y + 1, -10.5f), SlashEffect.transform.rotation);
                         sl = true;
 
                     }
@@ -358,7 +358,7 @@ public class controlador5 : MonoBehaviour
                     // That also ends the knockdown and allows the enemy's next special.
                     if (tiempocaido > 1.2f && !sncaido)
                     {
-                        pcaido = (GameObject)Instantiate(scaido,
+                        pcaido = Instantiate(scaido,
                                              new Vector3(transform.position.x + 2, transform.position.y, -10),
                                              sespada.transform.rotation);
                         sncaido = true;
@@ -395,7 +395,7 @@ public class controlador5 : MonoBehaviour
                     // energy. poderlanzado stops a second spawn until the attack ends at 1 second.
                     if (tiempoa2 > 0.6f && !poderlanzado)
                     {
-                        pspoder = (GameObject)Instantiate(spoder,
+                        pspoder = Instantiate(spoder,
                                                   new Vector3(transform.position.x + 1, transform.position.y + 1.1f, -10),
                                                   spoder.transform.rotation);
                         // This makes the sound timer destroy whatever pspatada holds after 1
@@ -422,10 +422,10 @@ public class controlador5 : MonoBehaviour
                     // the opponent. The cost is 150, which the start check asks for.
                     if (tiempoa3 > 1.1f && !ps2)
                     {
-                        pspoder2 = (GameObject)Instantiate(spoder2,
+                        pspoder2 = Instantiate(spoder2,
                                              new Vector3(transform.position.x + 2.5f, transform.position.y, -10),
                                              spoder3.transform.rotation);
-                        pspoder3 = (GameObject)Instantiate(spoder3,
+                        pspoder3 = Instantiate(spoder3,
                                             new Vector3(transform.position.x + 2.5f, transform.position.y, -10),
                                             spoder3.transform.rotation);
                         pespecial = true;
@@ -507,7 +507,7 @@ public class controlador5 : MonoBehaviour
                 if (mButtonC.isDown && !cubrido)
                 {
                     game5.mensaje = "Escudo Activado";
-                    pecubriendo = (GameObject)Instantiate(ecubriendo,
+                    pecubriendo = Instantiate(ecubriendo,
                                              new Vector3(transform.position.x, transform.position.y, -10),
                                              ecubriendo.transform.rotation);
                     cubrido = true;
@@ -546,7 +546,7 @@ public class controlador5 : MonoBehaviour
                         game5.mensaje = string.Empty;
                         // The effect is kept in pspatada, and bpspatada has it destroyed after a
                         // second.
-                        pspatada = (GameObject)Instantiate(spuño, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
+                        pspatada = Instantiate(spuño, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
                         bpspatada = true;
                         iespecial = true;
                         ataque3 = true;
@@ -568,7 +568,7 @@ public class controlador5 : MonoBehaviour
                     ataque4 = true;
                     game5.mensaje = string.Empty;
                     golpe = 2;
-                    psespada = (GameObject)Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
+                    psespada = Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
                     bsespada = true;
 
                 }
@@ -586,7 +586,7 @@ public class controlador5 : MonoBehaviour
                         anim.CrossFade("Attack2");
                         ataque2 = true;
                         golpe = 4;
-                        psespada = (GameObject)Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
+                        psespada = Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
                         bsespada = true;
 
                         game5.mensaje = string.Empty;
@@ -608,7 +608,7 @@ public class controlador5 : MonoBehaviour
                     anim.CrossFade("Kick");
                     ataque = true;
                     golpe = 1;
-                    psespada = (GameObject)Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
+                    psespada = Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
 
                     bsespada = true;
                     slah = true;
@@ -650,7 +650,7 @@ public class controlador5 : MonoBehaviour
             anim.CrossFade("Hit");
 
             golpeado = true;
-            pSangrepokita = (GameObject)Instantiate(Sangrepokita,
+            pSangrepokita = Instantiate(Sangrepokita,
                                             new Vector3(transform.position.x, transform.position.y + 1, -10),
                                             Sangrepokita.transform.rotation);
             vida = vida - 5;
@@ -670,7 +670,7 @@ public class controlador5 : MonoBehaviour
             anim.CrossFade("Hit");
 
             golpeado = true;
-            pSangrepokita = (GameObject)Instantiate(Sangrepokita,
+            pSangrepokita = Instantiate(Sangrepokita,
                                             new Vector3(transform.position.x, transform.position.y + 1, -10),
                                             Sangrepokita.transform.rotation);
             vida = vida - 5;
