@@ -191,10 +191,10 @@ public class enemy2 : MonoBehaviour
             }
             else //if player has not lost continues 
             {
-                x = base.transform.position.x; //track position to know if its aligned with the player to stop
+                x = transform.position.x; //track position to know if its aligned with the player to stop
                 // game2.xe is what the player reads. x is written again after movement below, so
                 // other scripts reading x see the position after this frame's move.
-                game2.xe = base.transform.position.x;//to share position to player
+                game2.xe = transform.position.x;//to share position to player
                 // bspuño, bsespada and bpspatada all add to the same tiemposonidos timer. If two
                 // are active, it advances twice per frame and both sounds are removed sooner.
                 if (bspuño) //the punch sound is destroyed after 1 sec
@@ -202,7 +202,7 @@ public class enemy2 : MonoBehaviour
                     tiemposonidos += 1f * Time.deltaTime;
                     if (tiemposonidos > 1f)
                     {
-                        Object.Destroy(pspuño);
+                        Destroy(pspuño);
                         bspuño = false;
                         tiemposonidos = 0f;
                     }
@@ -232,7 +232,7 @@ public class enemy2 : MonoBehaviour
                     barravida2.vida2 = barravida2.vida2 + 50;
                     anim.CrossFade("IceElem_Death");
                     caido = true;
-                    pSangrepokita = (GameObject)Object.Instantiate(Sangrepokita, new Vector3(base.transform.position.x, base.transform.position.y + 1f, 11.33f), Sangrepokita.transform.rotation);
+                    pSangrepokita = Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1f, 11.33f), Sangrepokita.transform.rotation);
                     controlador2.pespecial = false;
                 }
                 // The push is 0.1 units per frame, not per second, so the distance depends on
@@ -242,7 +242,7 @@ public class enemy2 : MonoBehaviour
                     tiempomover += 1f * Time.deltaTime;
                     if (x < 13f)
                     {
-                        base.transform.position = new Vector3(base.transform.position.x + 0.1f, base.transform.position.y, base.transform.position.z);
+                        transform.position = new Vector3(transform.position.x + 0.1f, transform.position.y, transform.position.z);
                     }
                     if (tiempomover > 1f)
                     {
@@ -270,7 +270,7 @@ public class enemy2 : MonoBehaviour
                         golpeado = true;
                         vida -= 10f;
                         barravida2.vida2 = barravida2.vida2 + 10;
-                        pSangrepokita = (GameObject)Object.Instantiate(Sangrepokita, new Vector3(base.transform.position.x, base.transform.position.y + 2f, -10f), Sangrepokita.transform.rotation);
+                        pSangrepokita = Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 2f, -10f), Sangrepokita.transform.rotation);
                     }
                     golpeextra = false;
                 }
@@ -279,7 +279,7 @@ public class enemy2 : MonoBehaviour
                     tiemposonidos += 1f * Time.deltaTime;
                     if (tiemposonidos > 1f)
                     {
-                        Object.Destroy(psespada);
+                        Destroy(psespada);
                         bsespada = false;
                         tiemposonidos = 0f;
                     }
@@ -289,7 +289,7 @@ public class enemy2 : MonoBehaviour
                     tiemposonidos += 1f * Time.deltaTime;
                     if (tiemposonidos > 1f)
                     {
-                        Object.Destroy(pspatada);
+                        Destroy(pspatada);
                         bpspatada = false;
                         tiemposonidos = 0f;
                     }
@@ -310,7 +310,7 @@ public class enemy2 : MonoBehaviour
                     {
                         if (!caido && !golpeado)
                         {
-                            psla = (GameObject)Object.Instantiate(sla, new Vector3(base.transform.position.x, base.transform.position.y + 1f, -10f), sla.transform.rotation);
+                            psla = Instantiate(sla, new Vector3(transform.position.x, transform.position.y + 1f, -10f), sla.transform.rotation);
                         }
                         tiempogolpe = 0f;
                         slah = false;
@@ -338,7 +338,7 @@ public class enemy2 : MonoBehaviour
                         // assumes it starts to the right of the player.
                         anim["IceElem_Walk"].speed = 4f;
                         anim.CrossFade("IceElem_Walk");
-                        base.transform.position = new Vector3(base.transform.position.x - 0.1f, base.transform.position.y, base.transform.position.z);
+                        transform.position = new Vector3(transform.position.x - 0.1f, transform.position.y, transform.position.z);
                         corriendo = true;
                         slah = false;
                     }
@@ -360,7 +360,7 @@ public class enemy2 : MonoBehaviour
                     {
                         anim.CrossFade("IceElem_Attack Smash");
                         ataque = true;
-                        pspatada = (GameObject)Object.Instantiate(spatada, new Vector3(base.transform.position.x - 2f, base.transform.position.y, -10f), sespada.transform.rotation);
+                        pspatada = Instantiate(spatada, new Vector3(transform.position.x - 2f, transform.position.y, -10f), sespada.transform.rotation);
                         bpspatada = true;
                         slah = false;
                     }
@@ -369,8 +369,8 @@ public class enemy2 : MonoBehaviour
                     if (accion > 0.2f && accion < 0.3f && poder > 50f)//magic shot, costs 50 power, spawns the sound and the magic effect
                     {
                         anim.CrossFade("IceElem_Magic Shot");
-                        pspatada = (GameObject)Object.Instantiate(spatada, new Vector3(base.transform.position.x - 2f, base.transform.position.y, -10f), sespada.transform.rotation);
-                        pspoder = (GameObject)Object.Instantiate(spoder, new Vector3(base.transform.position.x - 1f, base.transform.position.y + 0.9f, -10f), spoder.transform.rotation);
+                        pspatada = Instantiate(spatada, new Vector3(transform.position.x - 2f, transform.position.y, -10f), sespada.transform.rotation);
+                        pspoder = Instantiate(spoder, new Vector3(transform.position.x - 1f, transform.position.y + 0.9f, -10f), spoder.transform.rotation);
                         ataque2 = true;
                         slah = false;
                         bpspatada = true;
@@ -382,7 +382,7 @@ public class enemy2 : MonoBehaviour
                     if (accion > 0.3f && accion < 0.5f && !caido && !controlador2.iespecial && poder > 150f && !pespecial)//summon, the special atack, needs more than 150 power
                     {
                         anim.CrossFade("IceElem_Summon");
-                        psespada = (GameObject)Object.Instantiate(sespada, new Vector3(base.transform.position.x + 2f, base.transform.position.y, -10.33f), sespada.transform.rotation);
+                        psespada = Instantiate(sespada, new Vector3(transform.position.x + 2f, transform.position.y, -10.33f), sespada.transform.rotation);
                         bsespada = true;
                         ataque4 = true;
                         iespecial = true;
@@ -394,7 +394,7 @@ public class enemy2 : MonoBehaviour
                     {
                         anim.CrossFade("IceElem_Attack Double Swipe");
                         ataque3 = true;
-                        pspatada = (GameObject)Object.Instantiate(spatada, new Vector3(base.transform.position.x - 2f, base.transform.position.y, -10f), sespada.transform.rotation);
+                        pspatada = Instantiate(spatada, new Vector3(transform.position.x - 2f, transform.position.y, -10f), sespada.transform.rotation);
                         bpspatada = true;
                         if (!slah)
                         {
@@ -439,7 +439,7 @@ public class enemy2 : MonoBehaviour
                     // summon, so the player's special and some hits are refused during the summon.
                     if (tiempoa4 > 1f && !actip2 && !golpeado && !caido)
                     {
-                        pspoder2 = (GameObject)Object.Instantiate(spoder2, new Vector3(base.transform.position.x - 1.8f, base.transform.position.y, -10f), spoder.transform.rotation);
+                        pspoder2 = Instantiate(spoder2, new Vector3(transform.position.x - 1.8f, transform.position.y, -10f), spoder.transform.rotation);
                         pespecial = true;
                         actip2 = true;
                         poder -= 150f;
@@ -455,9 +455,9 @@ public class enemy2 : MonoBehaviour
                 }
                 // Written again after this frame's movement, so the shared coordinates reflect the
                 // final position.
-                x = base.transform.position.x;//stores position of the enemy, used as flags
-                y = base.transform.position.y;
-                z = base.transform.position.z;
+                x = transform.position.x;//stores position of the enemy, used as flags
+                y = transform.position.y;
+                z = transform.position.z;
                 if (parado)//to reset stop
                 {
                     tiempoparado += 1f * Time.deltaTime;
@@ -474,7 +474,7 @@ public class enemy2 : MonoBehaviour
                     tiempocaido += 1f * Time.deltaTime;
                     if (tiempocaido > 2.2f)
                     {
-                        Object.Destroy(pcaido);
+                        Destroy(pcaido);
                         caido = false;
                         tiempocaido = 0f;
                     }
@@ -522,13 +522,13 @@ public class enemy2 : MonoBehaviour
                 caido = false;
                 anim.CrossFade("IceElem_Get Hit 01");
                 golpeado = true;
-                pSangrepokita = (GameObject)Object.Instantiate(Sangrepokita, new Vector3(base.transform.position.x, base.transform.position.y + 1f, -10f), Sangrepokita.transform.rotation);
+                pSangrepokita = Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1f, -10f), Sangrepokita.transform.rotation);
                 vida -= 5f;
                 barravida2.vida2 = barravida2.vida2 + 5;
             }
             else if (poder > 5f)//if not and has mana fires magic shield
             {
-                pcubriendo = (GameObject)Object.Instantiate(ecubriendo, new Vector3(base.transform.position.x, base.transform.position.y, -10f), base.transform.rotation);
+                pcubriendo = Instantiate(ecubriendo, new Vector3(transform.position.x, transform.position.y, -10f), transform.rotation);
                 poder -= 5f;
                 barravida2.vida9 = barravida2.vida9 + 5;
             }
@@ -542,7 +542,7 @@ public class enemy2 : MonoBehaviour
                 caido = false;
                 anim.CrossFade("IceElem_Get Hit 01");
                 golpeado = true;
-                pSangrepokita = (GameObject)Object.Instantiate(Sangrepokita, new Vector3(base.transform.position.x, base.transform.position.y + 1f, -10f), Sangrepokita.transform.rotation);
+                pSangrepokita = Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1f, -10f), Sangrepokita.transform.rotation);
                 vida -= 5f;
                 barravida2.vida2 = barravida2.vida2 + 5;
             }
@@ -562,13 +562,13 @@ public class enemy2 : MonoBehaviour
                 golpeado = false;
                 anim.CrossFade("IceElem_Get Hit 01");
                 golpeado = true;
-                pSangrepokita = (GameObject)Object.Instantiate(Sangrepokita, new Vector3(base.transform.position.x, base.transform.position.y + 1f, -10f), Sangrepokita.transform.rotation);
+                pSangrepokita = Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1f, -10f), Sangrepokita.transform.rotation);
                 vida -= 5f;
                 barravida2.vida2 = barravida2.vida2 + 5;
             }
             else if (poder > 5f)
             {
-                pcubriendo = (GameObject)Object.Instantiate(ecubriendo, new Vector3(base.transform.position.x, base.transform.position.y, -10f), base.transform.rotation);
+                pcubriendo = Instantiate(ecubriendo, new Vector3(transform.position.x, transform.position.y, -10f), transform.rotation);
                 poder -= 5f;
                 barravida2.vida9 = barravida2.vida9 + 5;
             }
@@ -582,7 +582,7 @@ public class enemy2 : MonoBehaviour
                 caido = false;
                 anim.CrossFade("IceElem_Get Hit 01");
                 golpeado = true;
-                pSangrepokita = (GameObject)Object.Instantiate(Sangrepokita, new Vector3(base.transform.position.x, base.transform.position.y + 1f, -10f), Sangrepokita.transform.rotation);
+                pSangrepokita = Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1f, -10f), Sangrepokita.transform.rotation);
                 vida -= 5f;
                 barravida2.vida2 = barravida2.vida2 + 5;
             }
