@@ -47,21 +47,21 @@ public class InstanciaMun : MonoBehaviour
             tm1 = tm1 + 1 * Time.deltaTime;
             if (tm1 > 7)
             {
-                pmun = (GameObject)Instantiate(municion, new Vector3(posicion1.position.x, posicion1.position.y, posicion1.position.z), municion.transform.rotation);
+                pmun = Instantiate(municion, new Vector3(posicion1.position.x, posicion1.position.y, posicion1.position.z), municion.transform.rotation);
                 machines = machines + 1;
                 tm1 = 0;
             }
             tm2 = tm2 + 1 * Time.deltaTime;
             if (tm2 > 22)
             {
-                pmun = (GameObject)Instantiate(municion, new Vector3(posicion2.position.x, posicion2.position.y, posicion2.position.z), municion.transform.rotation);
+                pmun = Instantiate(municion, new Vector3(posicion2.position.x, posicion2.position.y, posicion2.position.z), municion.transform.rotation);
                 tm2 = 0;
                 machines = machines + 1;
             }
             tm3 = tm3 + 1 * Time.deltaTime;
             if (tm3 > 5)
             {
-                pmun = (GameObject)Instantiate(municion, new Vector3(posicion3.position.x, posicion3.position.y, posicion3.position.z), municion.transform.rotation);
+                pmun = Instantiate(municion, new Vector3(posicion3.position.x, posicion3.position.y, posicion3.position.z), municion.transform.rotation);
                 tm3 = 0;
                 machines = machines + 1;
             }
@@ -69,35 +69,35 @@ public class InstanciaMun : MonoBehaviour
             if (tm4 > 25)
             {
                 // This timer uses posicion, since no posicion4 field exists.
-                pmun = (GameObject)Instantiate(municion, new Vector3(posicion.position.x, posicion.position.y, posicion.position.z), municion.transform.rotation);
+                pmun = Instantiate(municion, new Vector3(posicion.position.x, posicion.position.y, posicion.position.z), municion.transform.rotation);
                 tm4 = 0;
                 machines = machines + 1;
             }
             tm5 = tm5 + 1 * Time.deltaTime;
             if (tm5 > 7)
             {
-                pmun = (GameObject)Instantiate(municion, new Vector3(posicion5.position.x, posicion5.position.y, posicion5.position.z), municion.transform.rotation);
+                pmun = Instantiate(municion, new Vector3(posicion5.position.x, posicion5.position.y, posicion5.position.z), municion.transform.rotation);
                 machines = machines + 1;
                 tm5 = 0;
             }
             tm6 = tm6 + 1 * Time.deltaTime;
             if (tm6 > 12)
             {
-                pmun = (GameObject)Instantiate(municion, new Vector3(posicion6.position.x, posicion6.position.y, posicion6.position.z), municion.transform.rotation);
+                pmun = Instantiate(municion, new Vector3(posicion6.position.x, posicion6.position.y, posicion6.position.z), municion.transform.rotation);
                 tm6 = 0;
                 machines = machines + 1;
             }
             tm7 = tm7 + 1 * Time.deltaTime;
             if (tm7 > 10)
             {
-                pmun = (GameObject)Instantiate(municion, new Vector3(posicion7.position.x, posicion7.position.y, posicion7.position.z), municion.transform.rotation);
+                pmun = Instantiate(municion, new Vector3(posicion7.position.x, posicion7.position.y, posicion7.position.z), municion.transform.rotation);
                 tm7 = 0;
                 machines = machines + 1;
             }
             tm8 = tm8 + 1 * Time.deltaTime;
             if (tm8 > 15)
             {
-                pmun = (GameObject)Instantiate(municion, new Vector3(posicion8.position.x, posicion8.position.y, posicion8.position.z), municion.transform.rotation);
+                pmun = Instantiate(municion, new Vector3(posicion8.position.x, posicion8.position.y, posicion8.position.z), municion.transform.rotation);
                 tm8 = 0;
                 machines = machines + 1;
             }

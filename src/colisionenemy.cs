@@ -58,7 +58,7 @@ public class colisionenemy : MonoBehaviour {
 	/// </summary>
 	void OnCollisionEnter(Collision collision) {
 		if (collision.gameObject.name == ("EX_Fire(Clone)") && golpeado==false) {
-			pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation) as GameObject;
+			pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
 			// EX_Fire removes a whole point: life goes 1, 0, -1, so the second hit kills, because
 			// the kill test is strictly below zero.
 			life -= 1;
@@ -91,7 +91,7 @@ public class colisionenemy : MonoBehaviour {
 					golpeado=true;
 
 				}
-				pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation) as GameObject;
+				pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
 
 				moveenemy1.cae=true;
 				
@@ -103,7 +103,7 @@ public class colisionenemy : MonoBehaviour {
 		}
 
 		if (collision.gameObject.name == ("WhirlingShot(Clone)") && golpeado==false) {
-			pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation) as GameObject;
+			pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
 			// At 0.2 per hit, life passes 1, 0.8, 0.6, 0.4, 0.2 and about zero, so roughly six
 			// hits are needed to drop below zero.
 			life -= 0.2f;
@@ -131,7 +131,7 @@ public class colisionenemy : MonoBehaviour {
 					golpeado=true;
 					
 				}
-				pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation) as GameObject;
+				pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
 
 				moveenemy1.cae=true;
 			
@@ -140,7 +140,7 @@ public class colisionenemy : MonoBehaviour {
 		}
 
 		if (collision.gameObject.name == ("FlamingBoltMobile(Clone)") && golpeado==false) {
-			pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation) as GameObject;
+			pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
 			life -= 0.2f;
 			impacto=true;
 			animac.CrossFade("infantry_take_damage");
@@ -169,7 +169,7 @@ public class colisionenemy : MonoBehaviour {
 
 
 				}
-				pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation) as GameObject;
+				pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
 
 				moveenemy1.cae=true;
 				
@@ -179,7 +179,7 @@ public class colisionenemy : MonoBehaviour {
 		}
 
 		if (collision.gameObject.name == ("FireBeamMobile(Clone)") && golpeado==false) {
-			pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation) as GameObject;
+			pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
 			life -= 0.2f;
 			impacto=true;
 			animac.CrossFade("infantry_take_damage");
@@ -204,7 +204,7 @@ public class colisionenemy : MonoBehaviour {
 					golpeado=true;
 
 				}
-				pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation) as GameObject;
+				pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
 
 				moveenemy1.cae=true;
 			
@@ -217,7 +217,7 @@ public class colisionenemy : MonoBehaviour {
 			// Player owned projectiles, prefixed with P, also raise activaimpacto on the player
 			// script, both on every hit and on the kill.
 			SimpleFastControlsDemo_Character.activaimpacto=true;
-			pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation) as GameObject;
+			pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
 			life -= 0.2f;
 			impacto=true;
 			animac.CrossFade("infantry_take_damage");
@@ -242,7 +242,7 @@ public class colisionenemy : MonoBehaviour {
 					golpeado=true;
 
 				}
-				pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation) as GameObject;
+				pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
 
 				moveenemy1.cae=true;
 	
@@ -253,7 +253,7 @@ public class colisionenemy : MonoBehaviour {
 
 		if (collision.gameObject.name == ("PElectricBeam(Clone)") && golpeado==false) {
 			SimpleFastControlsDemo_Character.activaimpacto=true;
-			pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation) as GameObject;
+			pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
 			life -= 0.2f;
 			impacto=true;
 			animac.CrossFade("infantry_take_damage");
@@ -278,7 +278,7 @@ public class colisionenemy : MonoBehaviour {
 					golpeado=true;
 
 				}
-				pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation) as GameObject;
+				pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
 
 				moveenemy1.cae=true;
 	
@@ -289,7 +289,7 @@ public class colisionenemy : MonoBehaviour {
 
 		if (collision.gameObject.name == ("PPhotonShotMobile(Clone)") && golpeado==false) {
 			SimpleFastControlsDemo_Character.activaimpacto=true;
-			pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation) as GameObject;
+			pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
 			life -= 0.2f;
 			impacto=true;
 			animac.CrossFade("infantry_take_damage");
@@ -314,7 +314,7 @@ public class colisionenemy : MonoBehaviour {
 					golpeado=true;
 
 				}
-				pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation) as GameObject;
+				pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
 
 				moveenemy1.cae=true;
 	
@@ -325,7 +325,7 @@ public class colisionenemy : MonoBehaviour {
 
 		if (collision.gameObject.name == ("PWhirlingShot(Clone)") && golpeado==false) {
 			SimpleFastControlsDemo_Character.activaimpacto=true;
-			pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation) as GameObject;
+			pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
 			life -= 0.2f;
 			impacto=true;
 			animac.CrossFade("infantry_take_damage");
@@ -350,7 +350,7 @@ public class colisionenemy : MonoBehaviour {
 					golpeado=true;
 
 				}
-				pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation) as GameObject;
+				pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
 
 				moveenemy1.cae=true;
 	
@@ -362,7 +362,7 @@ public class colisionenemy : MonoBehaviour {
 		if (collision.gameObject.name == ("PGreenTrail(Clone)") && golpeado==false) {
 			SimpleFastControlsDemo_Character.activaimpacto=true;
 			SimpleFastControlsDemo_Character.activaimpacto=true;
-			pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation) as GameObject;
+			pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
 			life -= 0.2f;
 			impacto=true;
 			animac.CrossFade("infantry_take_damage");
@@ -387,7 +387,7 @@ public class colisionenemy : MonoBehaviour {
 					golpeado=true;
 
 				}
-				pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation) as GameObject;
+				pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
 
 				moveenemy1.cae=true;
 	
@@ -400,7 +400,7 @@ public class colisionenemy : MonoBehaviour {
 		// the damage animation.
 		if (collision.gameObject.name == ("LightningBall(Clone)") && golpeado==false) {
 			SimpleFastControlsDemo_Character.activaimpacto=true;
-			pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation) as GameObject;
+			pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
 			life -= 0.2f;
 			impacto=true;
 			if (life < 0) {
@@ -423,7 +423,7 @@ public class colisionenemy : MonoBehaviour {
 					golpeado=true;
 
 				}
-				pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation) as GameObject;
+				pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
 
 				moveenemy1.cae=true;
 				
@@ -433,7 +433,7 @@ public class colisionenemy : MonoBehaviour {
 		}
 
 		if (collision.gameObject.name == ("ElectricBeam(Clone)") && golpeado==false) {
-			pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation) as GameObject;
+			pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
 			life -= 0.2f;
 			impacto=true;
 			if (life < 0) {
@@ -456,7 +456,7 @@ public class colisionenemy : MonoBehaviour {
 					golpeado=true;
 
 				}
-				pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation) as GameObject;
+				pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
 
 				moveenemy1.cae=true;
 				

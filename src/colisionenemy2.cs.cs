@@ -70,7 +70,7 @@ public class colisionenemy2 : MonoBehaviour
         if (collision.gameObject.name == "EX_Fire(Clone)" && !golpeado)
         {
 
-            pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
+            pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
             life -= 1;
             impacto = true;
             animac.CrossFade("infantry_take_damage");
@@ -99,7 +99,7 @@ public class colisionenemy2 : MonoBehaviour
                     posi = 0;
                     golpeado = true;
                 }
-                pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
+                pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
                 // Life is restored after the death effects so the respawned clown starts at full
                 // health.
                 moveenemy2.cae = true;
@@ -110,7 +110,7 @@ public class colisionenemy2 : MonoBehaviour
         if (collision.gameObject.name == "WhirlingShot(Clone)" && !golpeado)
         {
 
-            pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
+            pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
             life -= 0.2f;
             impacto = true;
             animac.CrossFade("infantry_take_damage");
@@ -133,7 +133,7 @@ public class colisionenemy2 : MonoBehaviour
                     posi = 0;
                     golpeado = true;
                 }
-                pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
+                pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
                 moveenemy2.cae = true;
                 life = 1;
             }
@@ -142,7 +142,7 @@ public class colisionenemy2 : MonoBehaviour
         if (collision.gameObject.name == "FlamingBoltMobile(Clone)" && !golpeado)
         {
 
-            pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
+            pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
             life -= 0.2f;
             impacto = true;
             animac.CrossFade("infantry_take_damage");
@@ -166,7 +166,7 @@ public class colisionenemy2 : MonoBehaviour
                     posi = 0;
                     golpeado = true;
                 }
-                pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
+                pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
                 moveenemy2.cae = true;
                 life = 1;
             }
@@ -179,7 +179,7 @@ public class colisionenemy2 : MonoBehaviour
             // Projectiles whose names begin with P also raise the character's impact flag on every
             // hit, not only on the kill.
             SimpleFastControlsDemo_Character.activaimpacto = true;
-            pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
+            pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
             life -= 0.2f;
             animac.CrossFade("infantry_take_damage");
             impacto = true;
@@ -203,7 +203,7 @@ public class colisionenemy2 : MonoBehaviour
                     posi = 0;
                     golpeado = true;
                 }
-                pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
+                pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
                 moveenemy2.cae = true;
                 life = 1;
             }
@@ -212,7 +212,7 @@ public class colisionenemy2 : MonoBehaviour
         if (collision.gameObject.name == "PElectricBeam(Clone)" && !golpeado)
         {
             SimpleFastControlsDemo_Character.activaimpacto = true;
-            pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
+            pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
             animac.CrossFade("infantry_take_damage");
             life -= 0.2f;
             impacto = true;
@@ -236,7 +236,7 @@ public class colisionenemy2 : MonoBehaviour
                     posi = 0;
                     golpeado = true;
                 }
-                pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
+                pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
                 moveenemy2.cae = true;
                 life = 1;
             }
@@ -245,7 +245,7 @@ public class colisionenemy2 : MonoBehaviour
         if (collision.gameObject.name == "PPhotonShotMobile(Clone)" && !golpeado)
         {
             SimpleFastControlsDemo_Character.activaimpacto = true;
-            pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
+            pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
             animac.CrossFade("infantry_take_damage");
             life -= 0.2f;
             impacto = true;
@@ -269,7 +269,7 @@ public class colisionenemy2 : MonoBehaviour
                     posi = 0;
                     golpeado = true;
                 }
-                pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
+                pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
                 moveenemy2.cae = true;
                 life = 1;
             }
@@ -277,7 +277,7 @@ public class colisionenemy2 : MonoBehaviour
         if (collision.gameObject.name == "PWhirlingShot(Clone)" && !golpeado)
         {
             SimpleFastControlsDemo_Character.activaimpacto = true;
-            pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
+            pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
             animac.CrossFade("infantry_take_damage");
             life -= 0.2f;
             impacto = true;
@@ -301,7 +301,7 @@ public class colisionenemy2 : MonoBehaviour
                     posi = 0;
                     golpeado = true;
                 }
-                pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
+                pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
                 moveenemy2.cae = true;
                 life = 1;
             }
@@ -309,7 +309,7 @@ public class colisionenemy2 : MonoBehaviour
         if (collision.gameObject.name == "PGreenTrail(Clone)" && !golpeado)
         {
             SimpleFastControlsDemo_Character.activaimpacto = true;
-            pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
+            pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
             animac.CrossFade("infantry_take_damage");
             life -= 0.2f;
             impacto = true;
@@ -333,7 +333,7 @@ public class colisionenemy2 : MonoBehaviour
                     posi = 0;
                     golpeado = true;
                 }
-                pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
+                pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
                 moveenemy2.cae = true;
                 life = 1;
             }
@@ -345,7 +345,7 @@ public class colisionenemy2 : MonoBehaviour
         {
 
             SimpleFastControlsDemo_Character.activaimpacto = true;
-            pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
+            pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
             animac.CrossFade("infantry_take_damage");
             life -= 0.2f;
             impacto = true;
@@ -366,7 +366,7 @@ public class colisionenemy2 : MonoBehaviour
         if (collision.gameObject.name == "GreenTrail(Clone)" && !golpeado)
         {
 
-            pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
+            pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
             animac.CrossFade("infantry_take_damage");
             life -= 0.2f;
             impacto = true;
@@ -380,14 +380,14 @@ public class colisionenemy2 : MonoBehaviour
                 // This kill always sets golpeado2 and leaves posi unchanged.
                 moveenemy2.golpeado2 = true;
                 golpeado = true;
-                pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
+                pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
                 moveenemy2.cae = true;
                 life = 1;
             }
         }
         if (collision.gameObject.name == "ElectricBeam(Clone)" && !golpeado)
         {
-            pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
+            pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
             animac.CrossFade("infantry_take_damage");
             life -= 0.2f;
             impacto = true;
@@ -401,7 +401,7 @@ public class colisionenemy2 : MonoBehaviour
                 // This kill always sets golpeado and leaves posi unchanged.
                 moveenemy2.golpeado = true;
                 golpeado = true;
-                pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
+                pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), explosion.transform.rotation);
                 moveenemy2.cae = true;
                 life = 1;
             }

@@ -88,7 +88,7 @@ public class colisionenemy3 : MonoBehaviour
         {
             if (golpeado == false)
             {
-                pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
+                pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
                 // One fire hit takes the whole 1. Because the check below is strictly less than
                 // zero, the first hit leaves health at 0 without a kill, and the second hit (0 - 1
                 // = -1) scores it.
@@ -129,7 +129,7 @@ public class colisionenemy3 : MonoBehaviour
                     }
                     // A second explosion is spawned here, so a killing hit produces two explosions
                     // at the same spot, 1 unit above the enemy's position.
-                    pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
+                    pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
                     moveenemy3.cae = true;
                     // Health is reset in the same call that scored the kill, so the bar never
                     // shows a negative scale. The golpeado window set above blocks further hits
@@ -149,7 +149,7 @@ public class colisionenemy3 : MonoBehaviour
                 // Unlike the fire branch, the beam and shot branches play the take-damage clip. A
                 // later death crossfade in the same call replaces it.
                 animac.CrossFade("infantry_take_damage");
-                pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
+                pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
                 // A fifth of full health per hit, so about five or six hits are needed from full,
                 // as worked out in the fire branch.
                 life = life - 0.2f;
@@ -169,7 +169,7 @@ public class colisionenemy3 : MonoBehaviour
                     {
                         moveenemy3.golpeado2 = true; posi = 0; golpeado = true;
                     }
-                    pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
+                    pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
                     moveenemy3.cae = true;
                     life = 1;
 
@@ -187,7 +187,7 @@ public class colisionenemy3 : MonoBehaviour
             if (golpeado == false)
             {
                 animac.CrossFade("infantry_take_damage");
-                pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
+                pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
                 life = life - 0.2f;
                 impacto = true;
                 if (life < 0)
@@ -206,7 +206,7 @@ public class colisionenemy3 : MonoBehaviour
                     {
                         moveenemy3.golpeado2 = true; posi = 0; golpeado = true;
                     }
-                    pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
+                    pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
                     moveenemy3.cae = true;
                     life = 1;
 
@@ -226,7 +226,7 @@ public class colisionenemy3 : MonoBehaviour
                 SimpleFastControlsDemo_Character.activaimpacto = true;
 
                 animac.CrossFade("infantry_take_damage");
-                pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
+                pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
                 life = life - 0.2f;
                 impacto = true;
                 if (life < 0)
@@ -247,7 +247,7 @@ public class colisionenemy3 : MonoBehaviour
                     {
                         moveenemy3.golpeado2 = true; posi = 0; golpeado = true;
                     }
-                    pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
+                    pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
                     moveenemy3.cae = true;
                     life = 1;
 
@@ -266,7 +266,7 @@ public class colisionenemy3 : MonoBehaviour
                 SimpleFastControlsDemo_Character.activaimpacto = true;
 
                 animac.CrossFade("infantry_take_damage");
-                pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
+                pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
                 life = life - 0.2f;
                 impacto = true;
                 if (life < 0)
@@ -285,7 +285,7 @@ public class colisionenemy3 : MonoBehaviour
                     {
                         moveenemy3.golpeado2 = true; posi = 0; golpeado = true;
                     }
-                    pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
+                    pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
                     moveenemy3.cae = true;
                     life = 1;
 
@@ -304,7 +304,7 @@ public class colisionenemy3 : MonoBehaviour
                 SimpleFastControlsDemo_Character.activaimpacto = true;
 
                 animac.CrossFade("infantry_take_damage");
-                pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
+                pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
                 life = life - 0.2f;
                 impacto = true;
                 if (life < 0)
@@ -325,7 +325,7 @@ public class colisionenemy3 : MonoBehaviour
                     {
                         moveenemy3.golpeado2 = true; posi = 0; golpeado = true;
                     }
-                    pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
+                    pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
                     moveenemy3.cae = true;
                     life = 1;
 
@@ -342,7 +342,7 @@ public class colisionenemy3 : MonoBehaviour
                 SimpleFastControlsDemo_Character.activaimpacto = true;
 
                 animac.CrossFade("infantry_take_damage");
-                pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
+                pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
                 life = life - 0.2f;
                 impacto = true;
                 if (life < 0)
@@ -361,7 +361,7 @@ public class colisionenemy3 : MonoBehaviour
                     {
                         moveenemy3.golpeado2 = true; posi = 0; golpeado = true;
                     }
-                    pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
+                    pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
                     moveenemy3.cae = true;
                     life = 1;
 
@@ -378,7 +378,7 @@ public class colisionenemy3 : MonoBehaviour
                 SimpleFastControlsDemo_Character.activaimpacto = true;
 
                 animac.CrossFade("infantry_take_damage");
-                pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
+                pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
                 life = life - 0.2f;
                 impacto = true;
                 if (life < 0)
@@ -397,7 +397,7 @@ public class colisionenemy3 : MonoBehaviour
                     {
                         moveenemy3.golpeado2 = true; posi = 0; golpeado = true;
                     }
-                    pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
+                    pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
                     moveenemy3.cae = true;
                     life = 1;
 
@@ -418,7 +418,7 @@ public class colisionenemy3 : MonoBehaviour
             if (golpeado == false)
             {
                 animac.CrossFade("infantry_take_damage");
-                pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
+                pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
                 life = life - 0.2f;
                 impacto = true;
                 if (life < 0)
@@ -436,7 +436,7 @@ public class colisionenemy3 : MonoBehaviour
                     {
                         moveenemy3.golpeado2 = true; posi = 0; golpeado = true;
                     }
-                    pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
+                    pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
                     moveenemy3.cae = true;
                     life = 1;
 
@@ -452,7 +452,7 @@ public class colisionenemy3 : MonoBehaviour
                 SimpleFastControlsDemo_Character.activaimpacto = true;
 
                 animac.CrossFade("infantry_take_damage");
-                pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
+                pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
                 life = life - 0.2f;
                 impacto = true;
                 if (life < 0)
@@ -471,7 +471,7 @@ public class colisionenemy3 : MonoBehaviour
                     {
                         moveenemy3.golpeado2 = true; posi = 0; golpeado = true;
                     }
-                    pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
+                    pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
                     moveenemy3.cae = true;
                     life = 1;
 
@@ -485,7 +485,7 @@ public class colisionenemy3 : MonoBehaviour
             if (golpeado == false)
             {
                 animac.CrossFade("infantry_take_damage");
-                pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
+                pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
                 life = life - 0.2f;
                 impacto = true;
                 if (life < 0)
@@ -503,7 +503,7 @@ public class colisionenemy3 : MonoBehaviour
                     {
                         moveenemy3.golpeado2 = true; posi = 0; golpeado = true;
                     }
-                    pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
+                    pexplosion = Instantiate(explosion, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), explosion.transform.rotation);
                     moveenemy3.cae = true;
                     life = 1;
                 }

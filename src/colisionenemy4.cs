@@ -91,7 +91,7 @@ public class colisionenemy4 : MonoBehaviour {
 
 			// The hit effect is spawned one unit above the enemy's origin and uses the prefab's
 			// own rotation.
-			pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
+			pexplosion = Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
 			// A fire hit costs a full unit. From life 1 the first hit leaves 0, which does not
 			// pass the strict "< 0" test, so the second fire hit kills.
 			life-=1;
@@ -128,7 +128,7 @@ public class colisionenemy4 : MonoBehaviour {
 				}
 				// A kill spawns a second explosion on top of the one spawned for the hit.
 				// pexplosion keeps only the latest instance.
-				pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
+				pexplosion = Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
 				moveenemy4.cae =true;
 				// Health is refilled to full at the end of the kill.
 				life=1;
@@ -143,7 +143,7 @@ public class colisionenemy4 : MonoBehaviour {
 		if(collision.gameObject.name == "FireBeamMobile(Clone)" &&  !golpeado)
 		{
 			animac.CrossFade("infantry_take_damage");	
-			pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
+			pexplosion = Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
 			// Beam hits cost 0.2. Five hits bring life to about 0, and float rounding decides
 			// whether that is just above or just below zero, so a kill takes five or six hits.
 			life-=0.2f;
@@ -168,7 +168,7 @@ public class colisionenemy4 : MonoBehaviour {
 					posi=0;
 					golpeado=true;
 				}
-				pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
+				pexplosion = Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
 				moveenemy4.cae =true;
 				life=1;
 			}
@@ -187,7 +187,7 @@ public class colisionenemy4 : MonoBehaviour {
 			// killer name in the message.
 			SimpleFastControlsDemo_Character.activaimpacto = true;
 			animac.CrossFade("infantry_take_damage");	
-			pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
+			pexplosion = Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
 			life-=0.2f;
 
 
@@ -211,7 +211,7 @@ public class colisionenemy4 : MonoBehaviour {
 					posi=0;
 					golpeado=true;
 				}
-				pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
+				pexplosion = Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
 				moveenemy4.cae =true;
 				life=1;
 			}
@@ -226,7 +226,7 @@ public class colisionenemy4 : MonoBehaviour {
 		{
 			SimpleFastControlsDemo_Character.activaimpacto = true;
 			animac.CrossFade("infantry_take_damage");	
-			pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
+			pexplosion = Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
 			life-=0.2f;
 
 
@@ -250,7 +250,7 @@ public class colisionenemy4 : MonoBehaviour {
 					posi=0;
 					golpeado=true;
 				}
-				pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
+				pexplosion = Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
 				moveenemy4.cae =true;
 				life=1;
 			}
@@ -265,7 +265,7 @@ public class colisionenemy4 : MonoBehaviour {
 		{
 			animac.CrossFade("infantry_take_damage");	
 			SimpleFastControlsDemo_Character.activaimpacto = true;
-			pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
+			pexplosion = Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
 			life-=0.2f;
 
 
@@ -289,7 +289,7 @@ public class colisionenemy4 : MonoBehaviour {
 					posi=0;
 					golpeado=true;
 				}
-				pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
+				pexplosion = Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
 				moveenemy4.cae =true;
 				life=1;
 			}
@@ -302,7 +302,7 @@ public class colisionenemy4 : MonoBehaviour {
 		{
 			animac.CrossFade("infantry_take_damage");	
 			SimpleFastControlsDemo_Character.activaimpacto = true;
-			pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
+			pexplosion = Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
 			life-=0.2f;
 
 
@@ -326,7 +326,7 @@ public class colisionenemy4 : MonoBehaviour {
 					posi=0;
 					golpeado=true;
 				}
-				pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
+				pexplosion = Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
 				moveenemy4.cae =true;
 				life=1;
 			}
@@ -341,7 +341,7 @@ public class colisionenemy4 : MonoBehaviour {
 		{
 			animac.CrossFade("infantry_take_damage");	
 			SimpleFastControlsDemo_Character.activaimpacto = true;
-			pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
+			pexplosion = Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
 			life-=0.2f;
 
 
@@ -365,7 +365,7 @@ public class colisionenemy4 : MonoBehaviour {
 					posi=0;
 					golpeado=true;
 				}
-				pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
+				pexplosion = Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
 				moveenemy4.cae =true;
 				life=1;
 			}
@@ -380,7 +380,7 @@ public class colisionenemy4 : MonoBehaviour {
 		{
 			animac.CrossFade("infantry_take_damage");	
 			SimpleFastControlsDemo_Character.activaimpacto = true;
-			pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
+			pexplosion = Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
 			life-=0.2f;
 
 
@@ -404,7 +404,7 @@ public class colisionenemy4 : MonoBehaviour {
 					posi=0;
 					golpeado=true;
 				}
-				pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
+				pexplosion = Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
 				moveenemy4.cae =true;
 				life=1;
 			}
@@ -417,7 +417,7 @@ public class colisionenemy4 : MonoBehaviour {
 		if(collision.gameObject.name == "GreenTrail(Clone)" &&  !golpeado)
 		{
 			animac.CrossFade("infantry_take_damage");	
-			pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
+			pexplosion = Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
 			life-=0.2f;
 
 
@@ -439,7 +439,7 @@ public class colisionenemy4 : MonoBehaviour {
 					posi=0;
 					golpeado=true;
 				}
-				pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
+				pexplosion = Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
 				moveenemy4.cae =true;
 				life=1;
 			}
@@ -451,7 +451,7 @@ public class colisionenemy4 : MonoBehaviour {
 		if(collision.gameObject.name == "FlamingBoltMobile(Clone)" && !golpeado)
 		{
 			animac.CrossFade("infantry_take_damage");	
-			pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
+			pexplosion = Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
 			life-=0.2f;
 
 
@@ -474,7 +474,7 @@ public class colisionenemy4 : MonoBehaviour {
 					posi=0;
 					golpeado=true;
 				}
-				pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
+				pexplosion = Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
 				moveenemy4.cae=true;
 				life=1;
 			}
@@ -486,7 +486,7 @@ public class colisionenemy4 : MonoBehaviour {
 		if(collision.gameObject.name == "ElectricBeam(Clone)" && !golpeado)
 		{
 			animac.CrossFade("infantry_take_damage");	
-			pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
+			pexplosion = Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
 			life-=0.2f;
 
 
@@ -510,7 +510,7 @@ public class colisionenemy4 : MonoBehaviour {
 					golpeado=true;
 				}
 
-				pexplosion = (GameObject)Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
+				pexplosion = Instantiate(explosion, new Vector3(transform.position.x,transform.position.y+1,transform.position.z), explosion.transform.rotation);
 				moveenemy4.cae =true;
 				life=1;
 			}

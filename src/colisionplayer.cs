@@ -53,7 +53,7 @@ public class colisionplayer : MonoBehaviour {
 	/// </summary>
 	void OnCollisionEnter(Collision collision){
 		if (collision.gameObject.name == "ElectricBeam(Clone)" &&  golpeado == false && impacto == false) {
-			pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y+1, transform.position.z), explosion.transform.rotation) as GameObject;
+			pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y+1, transform.position.z), explosion.transform.rotation);
 			// Each hit costs 0.08 of life, which is reset to 1.0 on death; from full life the
 			// thirteenth hit takes it below zero (1.0 - 13 * 0.08 = -0.04).
 			SimpleFastControlsDemo_Character.life = SimpleFastControlsDemo_Character.life - 0.08f;
@@ -95,7 +95,7 @@ public class colisionplayer : MonoBehaviour {
 	}
 	// This branch kills without showing the ad menu or the pane.
 	if (collision.gameObject.name == "CFB" &&  golpeado == false && impacto == false) {
-		pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y+1, transform.position.z), explosion.transform.rotation) as GameObject;
+		pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y+1, transform.position.z), explosion.transform.rotation);
 			SimpleFastControlsDemo_Character.life = SimpleFastControlsDemo_Character.life - 0.08f;
 			impacto = true;
 			if (SimpleFastControlsDemo_Character.life < 0.0f) {
@@ -118,7 +118,7 @@ public class colisionplayer : MonoBehaviour {
 			}
 	}
 	if (collision.gameObject.name == "FireBeamMobile(Clone)" &&  golpeado == false && impacto == false) {
-		pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y+1, transform.position.z), explosion.transform.rotation) as GameObject;
+		pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y+1, transform.position.z), explosion.transform.rotation);
 			SimpleFastControlsDemo_Character.life = SimpleFastControlsDemo_Character.life - 0.08f;
 			impacto = true;
 			if (SimpleFastControlsDemo_Character.life < 0.0f) {
@@ -147,7 +147,7 @@ public class colisionplayer : MonoBehaviour {
 			}
 	}
 	if (collision.gameObject.name == "Sniper" &&  golpeado == false && impacto == false) {
-		pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y+1, transform.position.z), explosion.transform.rotation) as GameObject;
+		pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y+1, transform.position.z), explosion.transform.rotation);
 			SimpleFastControlsDemo_Character.life = SimpleFastControlsDemo_Character.life - 0.08f;
 			impacto = true;
 			if (SimpleFastControlsDemo_Character.life < 0.0f) {
@@ -170,7 +170,7 @@ public class colisionplayer : MonoBehaviour {
 			}
 	}
 	if (collision.gameObject.name == "FlamingBoltMobile(Clone)" &&  golpeado == false && impacto == false) {
-		pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y+1, transform.position.z), explosion.transform.rotation) as GameObject;
+		pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y+1, transform.position.z), explosion.transform.rotation);
 			SimpleFastControlsDemo_Character.life = SimpleFastControlsDemo_Character.life - 0.08f;
 			impacto = true;
 			if (SimpleFastControlsDemo_Character.life < 0.0f) {
@@ -201,7 +201,7 @@ public class colisionplayer : MonoBehaviour {
 	// Unlike the shot branches this one has no impacto test, so body contact deals damage even
 	// inside the one-second window after a shot.
 	if (collision.gameObject.name == "DYZ" && golpeado == false) {
-		pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y+1, transform.position.z), explosion.transform.rotation) as GameObject;
+		pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y+1, transform.position.z), explosion.transform.rotation);
 			SimpleFastControlsDemo_Character.life = SimpleFastControlsDemo_Character.life - 0.08f;
 			impacto = true;
 			if (SimpleFastControlsDemo_Character.life < 0.0f) {
@@ -224,7 +224,7 @@ public class colisionplayer : MonoBehaviour {
 			}
 	}
 	if (collision.gameObject.name == "WhirlingShot(Clone)" &&  golpeado == false && impacto == false) {
-		pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y+1, transform.position.z), explosion.transform.rotation) as GameObject;
+		pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y+1, transform.position.z), explosion.transform.rotation);
 			SimpleFastControlsDemo_Character.life = SimpleFastControlsDemo_Character.life - 0.08f;
 			impacto = true;
 			// This branch does not set perdio, unlike the other shot branches.
@@ -253,7 +253,7 @@ public class colisionplayer : MonoBehaviour {
 			}
 	}
 	if (collision.gameObject.name == "Rocket1Mobile(Clone)" &&  golpeado == false && impacto == false) {
-		pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y+1, transform.position.z), explosion.transform.rotation) as GameObject;
+		pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y+1, transform.position.z), explosion.transform.rotation);
 			// A rocket takes 0.8, ten times a normal shot, so two rockets from full life kill (1.0
 			// - 1.6 < 0).
 			SimpleFastControlsDemo_Character.life = SimpleFastControlsDemo_Character.life - 0.8f;
@@ -283,7 +283,7 @@ public class colisionplayer : MonoBehaviour {
 			}
 	}
 	if (collision.gameObject.name == "Cook" && golpeado == false) {
-		pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y+1, transform.position.z), explosion.transform.rotation) as GameObject;
+		pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y+1, transform.position.z), explosion.transform.rotation);
 			SimpleFastControlsDemo_Character.life = SimpleFastControlsDemo_Character.life - 0.08f;
 			impacto = true;
 			if (SimpleFastControlsDemo_Character.life < 0.0f) {
@@ -305,7 +305,7 @@ public class colisionplayer : MonoBehaviour {
 			}
 	}
 	if (collision.gameObject.name == "GreenTrail(Clone)" &&  golpeado == false && impacto == false) {
-		pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y+1, transform.position.z), explosion.transform.rotation) as GameObject;
+		pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y+1, transform.position.z), explosion.transform.rotation);
 			SimpleFastControlsDemo_Character.life = SimpleFastControlsDemo_Character.life - 0.08f;
 			impacto = true;
 			if (SimpleFastControlsDemo_Character.life < 0.0f) {
@@ -350,7 +350,7 @@ public class colisionplayer : MonoBehaviour {
 					posi = 0;
 					golpeado = true;
 				}
-		pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y+1, transform.position.z), explosion.transform.rotation) as GameObject;
+		pexplosion = Instantiate (explosion, new Vector3 (transform.position.x, transform.position.y+1, transform.position.z), explosion.transform.rotation);
 	}
 	// Touching "humanos" flags the level as won.
 	if (collision.gameObject.name == "humanos") {

@@ -42,7 +42,7 @@ public class insta2 : MonoBehaviour {
 			if (machines < 30) {
 				tm1 = tm1 + 1 * Time.deltaTime;
 				if (tm1 > 5) {
-					pmun = Instantiate (municion, new Vector3 (posicion1.position.x, posicion1.position.y, posicion1.position.z), municion.transform.rotation) as GameObject;
+					pmun = Instantiate (municion, new Vector3 (posicion1.position.x, posicion1.position.y, posicion1.position.z), municion.transform.rotation);
 					machines = machines + 1;
 					tm1 = 0;
 				}

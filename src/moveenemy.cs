@@ -71,7 +71,7 @@ public class moveenemy : MonoBehaviour {
 				// Expl1 ensures one explosion and one aliens increment even though Destroy only
 				// takes effect at the end of the frame.
 				if (Expl1 == false) {
-					pExplosion = Instantiate (Explosion2, new Vector3 (transform.position.x, transform.position.y + 1, transform.position.z), Explosion2.transform.rotation) as GameObject;
+					pExplosion = Instantiate (Explosion2, new Vector3 (transform.position.x, transform.position.y + 1, transform.position.z), Explosion2.transform.rotation);
 					Expl1 = true;
 					SimpleFastControlsDemo_Character.aliens++;
 				}

@@ -98,7 +98,7 @@ public class moveenemy1 : MonoBehaviour {
 			// At vida below 1 the key is dropped once; bllave then blocks further drops.
 			if (vida < 1) {
 				if (bllave == false) {
-					pllave = Instantiate (llave, transform.forward + new Vector3 (bala1.position.x, bala1.position.y, bala1.position.z), spoder.transform.rotation) as GameObject;
+					pllave = Instantiate (llave, transform.forward + new Vector3 (bala1.position.x, bala1.position.y, bala1.position.z), spoder.transform.rotation);
 					bllave = true;
 				}
 			}
@@ -197,7 +197,7 @@ public class moveenemy1 : MonoBehaviour {
 						// poderb limits fire to one shot per 2.5 seconds, the reset period of
 						// tiempopoder.
 						if (poderb == false) {
-							ppoder = Instantiate (spoder, transform.forward + new Vector3 (bala1.position.x, bala1.position.y, bala1.position.z), spoder.transform.rotation) as GameObject;
+							ppoder = Instantiate (spoder, transform.forward + new Vector3 (bala1.position.x, bala1.position.y, bala1.position.z), spoder.transform.rotation);
 							poderb = true;
 							effectSettings = ppoder.GetComponent<EffectSettings> ();
 							effectSettings.MoveVector = transform.forward;

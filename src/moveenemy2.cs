@@ -108,7 +108,7 @@ public class moveenemy2 : MonoBehaviour{
 			if (vida < 1 && !bllave) {
 				// The key spawns at bala2's position offset by the enemy's forward vector; bllave
 				// makes sure only one key is created per defeat.
-				pllave = (GameObject)Instantiate (llave, transform.forward + new Vector3 (bala2.position.x, bala2.position.y, bala2.position.z), spoder.transform.rotation);
+				pllave = Instantiate (llave, transform.forward + new Vector3 (bala2.position.x, bala2.position.y, bala2.position.z), spoder.transform.rotation);
 				bllave = true;
 			}
 			//para cuando lo atrape debe desaparecer
@@ -202,7 +202,7 @@ public class moveenemy2 : MonoBehaviour{
 						transform.rotation = Quaternion.Slerp (transform.rotation,straightAR, velocidad * Time.deltaTime);
 						nav.SetDestination (player.position);
 						if (!poderb) {
-							ppoder = (GameObject)Instantiate (spoder, transform.forward + new Vector3 (bala2.position.x, bala2.position.y, bala2.position.z), spoder.transform.rotation);
+							ppoder = Instantiate (spoder, transform.forward + new Vector3 (bala2.position.x, bala2.position.y, bala2.position.z), spoder.transform.rotation);
 							poderb = true;
 							effectSettings = ppoder.GetComponent<EffectSettings> ();
 							// Get the cast spell to the director

@@ -106,7 +106,7 @@ public class moveenemy3 : MonoBehaviour{
 			if (vida < 1 && !bllave) {
 				// bllave makes sure only one key is created per defeat. It spawns at bala3 offset
 				// by the forward vector.
-				pllave = (GameObject)Instantiate (llave, transform.forward + new Vector3 (bala3.position.x, bala3.position.y, bala3.position.z), spoder.transform.rotation);
+				pllave = Instantiate (llave, transform.forward + new Vector3 (bala3.position.x, bala3.position.y, bala3.position.z), spoder.transform.rotation);
 				bllave = true;
 			}
 			//para cuando lo atrape debe desaparecer
@@ -197,7 +197,7 @@ public class moveenemy3 : MonoBehaviour{
 						transform.rotation = Quaternion.Slerp (transform.rotation,straightAR, velocidad * Time.deltaTime);
 						nav.SetDestination (player.position);
 						if (!poderb) {
-							ppoder = (GameObject)Instantiate (spoder, transform.forward + new Vector3 (bala3.position.x, bala3.position.y, bala3.position.z), spoder.transform.rotation);
+							ppoder = Instantiate (spoder, transform.forward + new Vector3 (bala3.position.x, bala3.position.y, bala3.position.z), spoder.transform.rotation);
 							poderb = true;
 							effectSettings = ppoder.GetComponent<EffectSettings> ();
 							// Get the cast spell to the director

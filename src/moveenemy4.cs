@@ -104,7 +104,7 @@ public class moveenemy4 : MonoBehaviour{
 			if (vida < 1 && !bllave) {
 				// Only one key is spawned per defeat, guarded by bllave. It is offset from bala4
 				// by the forward vector.
-				pllave = (GameObject)Instantiate (llave, transform.forward + new Vector3 (bala4.position.x, bala4.position.y, bala4.position.z), spoder.transform.rotation);
+				pllave = Instantiate (llave, transform.forward + new Vector3 (bala4.position.x, bala4.position.y, bala4.position.z), spoder.transform.rotation);
 				bllave = true;
 			}
 			//para cuando lo atrape debe desaparecer
@@ -194,7 +194,7 @@ public class moveenemy4 : MonoBehaviour{
 						transform.rotation = Quaternion.Slerp (transform.rotation,straightAR, velocidad * Time.deltaTime);
 						nav.SetDestination (player.position);
 						if (!poderb) {
-							ppoder = (GameObject)Instantiate (spoder, transform.forward + new Vector3 (bala4.position.x, bala4.position.y, bala4.position.z), spoder.transform.rotation);
+							ppoder = Instantiate (spoder, transform.forward + new Vector3 (bala4.position.x, bala4.position.y, bala4.position.z), spoder.transform.rotation);
 							poderb = true;
 							effectSettings = ppoder.GetComponent<EffectSettings> ();
 							// Get the cast spell to the director

@@ -106,7 +106,7 @@ public class moveenemy5 : MonoBehaviour{
 			if (vida < 1 && !bllave) {
 				// The key spawns once per defeat at bala5 offset by the forward vector, guarded by
 				// bllave.
-				pllave = (GameObject)Instantiate (llave, transform.forward + new Vector3 (bala5.position.x, bala5.position.y, bala5.position.z), spoder.transform.rotation);
+				pllave = Instantiate (llave, transform.forward + new Vector3 (bala5.position.x, bala5.position.y, bala5.position.z), spoder.transform.rotation);
 				bllave = true;
 			}
 			//para cuando lo atrape debe desaparecer
@@ -196,7 +196,7 @@ public class moveenemy5 : MonoBehaviour{
 						transform.rotation = Quaternion.Slerp (transform.rotation,straightAR, velocidad * Time.deltaTime);
 						nav.SetDestination (player.position);
 						if (!poderb) {
-							ppoder = (GameObject)Instantiate (spoder, transform.forward + new Vector3 (bala5.position.x, bala5.position.y, bala5.position.z), spoder.transform.rotation);
+							ppoder = Instantiate (spoder, transform.forward + new Vector3 (bala5.position.x, bala5.position.y, bala5.position.z), spoder.transform.rotation);
 							poderb = true;
 							effectSettings = ppoder.GetComponent<EffectSettings> ();
 							// Get the cast spell to the director

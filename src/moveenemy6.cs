@@ -80,7 +80,7 @@ public class moveenemy6 : MonoBehaviour{
 			// the object this frame.
 			if (!Expl1) {
 				// The explosion's height is fixed at 2.5 whatever the enemy's height.
-				pExplosion = (GameObject)Instantiate (Explosion2, new Vector3(transform.position.x, 2.5f, transform.position.z), Explosion2.transform.rotation);
+				pExplosion = Instantiate (Explosion2, new Vector3(transform.position.x, 2.5f, transform.position.z), Explosion2.transform.rotation);
 				Expl1 = true;
 				SimpleFastControlsDemo_Character.aliens++;
 			}
@@ -102,7 +102,7 @@ public class moveenemy6 : MonoBehaviour{
 				nav.SetDestination (player.position);
 				if (!poderb) {
 					// The spell spawns 2 units above the enemy plus its forward vector.
-					ppoder = (GameObject)Instantiate (spoder, transform.forward + new Vector3 (transform.position.x, transform.position.y + 2f, transform.position.z), spoder.transform.rotation);
+					ppoder = Instantiate (spoder, transform.forward + new Vector3 (transform.position.x, transform.position.y + 2f, transform.position.z), spoder.transform.rotation);
 					poderb = true;
 					effectSettings = ppoder.GetComponent<EffectSettings> ();
 					// Get the cast spell to the director
@@ -113,7 +113,7 @@ public class moveenemy6 : MonoBehaviour{
 					nav.speed = 1f;
 					nav.SetDestination (player.position);
 					if (!poderb) {
-						ppoder = (GameObject)Instantiate (spoder, transform.forward + new Vector3 (transform.position.x, transform.position.y + 2f, transform.position.z), spoder.transform.rotation);
+						ppoder = Instantiate (spoder, transform.forward + new Vector3 (transform.position.x, transform.position.y + 2f, transform.position.z), spoder.transform.rotation);
 						poderb = true;
 						effectSettings = ppoder.GetComponent<EffectSettings> ();
 						// Get the cast spell to the director
