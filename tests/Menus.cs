@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Menus, weapon shop and ads (jobs 1 to 6).
+/// Menus, weapon shop and ads.
 /// </summary>
 public class Menus : Escena
 {

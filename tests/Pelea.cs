@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The fighting game of stage 1 (jobs 7 to 10): the player's fighter on the on-screen buttons, the
+/// The fighting game of stage 1: the player's fighter on the on-screen buttons, the
 /// computer opponent, the HUD and the cameras.
 /// </summary>
 public class Pelea : Escena

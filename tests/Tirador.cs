@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The rescue shooter (jobs 11 to 21): the player's hits and death, the enemies, keys, civilians,
+/// The rescue shooter: the player's hits and death, the enemies, keys, civilians,
 /// pickups, floors, cameras, effects, the HUD and the thumb stick.
 /// </summary>
 public class Tirador : Escena
